@@ -1,0 +1,165 @@
+namespace Galdafen.CameraManager.Controls.Cameras
+{
+	using System;
+	using System.Text;
+	using System.Data;
+	using Galdafen.CameraManager.Controls.Data;
+
+	/// <summary>
+	/// Reads and writes the e-mail alert settings of one camera channel in the camera table, keyed
+	/// by Mac and channel number.
+	/// </summary>
+	public class Came_Mail:AdoProvider
+	{
+		public Came_Mail(string cs):base(cs)
+		{ }
+
+		public bool Save(Came_MailDetail detail)
+		{
+			StringBuilder sqlBuilder = new StringBuilder();
+			sqlBuilder.Append("UPDATE ");
+			sqlBuilder.Append(Came_MailDetail.TableName);
+			sqlBuilder.Append(" SET ");
+
+			sqlBuilder.Append(Came_MailDetail.SMTPServerField);
+			// The six "?" markers bind in the order SMTPServer, UserName, Password, SendFrom,
+			// Recipent, Subject, then Mac in the WHERE clause, matching the arguments below.
+			sqlBuilder.Append(" = ? , ");
+
+			sqlBuilder.Append(Came_MailDetail.PortField);
+			sqlBuilder.Append(" = ");
+			sqlBuilder.Append(detail.Port.ToString());
+			sqlBuilder.Append(" , ");
+
+			sqlBuilder.Append(Came_MailDetail.UserNameField);
+			sqlBuilder.Append(" = ? , ");
+			sqlBuilder.Append(Came_MailDetail.PasswordField);
+			sqlBuilder.Append(" = ? , ");
+
+			sqlBuilder.Append(Came_MailDetail.SendFromField);
+			sqlBuilder.Append(" = ? , ");
+
+			sqlBuilder.Append(Came_MailDetail.RecipentField);
+			sqlBuilder.Append(" = ? , ");
+
+			sqlBuilder.Append(Came_MailDetail.SubjectField);
+			sqlBuilder.Append(" = ? , ");
+
+			sqlBuilder.Append(Came_MailDetail.EnableSMTPField);
+			sqlBuilder.Append(" = ");
+			// EnableSMTP and CheckFlag are written as "True" or "False" literals in the SQL text.
+			sqlBuilder.Append(detail.EnableSMTP );
+
+			sqlBuilder.Append(" , ");
+			sqlBuilder.Append(Came_MailDetail.CheckFlagField);
+			sqlBuilder.Append(" = ");	
+			sqlBuilder.Append(detail.CheckFlag.ToString());
+
+			sqlBuilder.Append(" WHERE ");
+			sqlBuilder.Append(Came_MailDetail.MacFiled);
+			sqlBuilder.Append(" = ? AND ");
+			sqlBuilder.Append(Came_MailDetail.ChannelNoField);
+			sqlBuilder.Append(" = ");
+			sqlBuilder.Append(detail.ChannelNo.ToString());
+			// Returns false when no row has this Mac and channel; no row is inserted.
+			return this.ExecuteNoQuery(sqlBuilder.ToString(),
+				detail.SMTPServer,detail.UserName,detail.Password,detail.SendFrom,detail.Recipent,detail.Subject,detail.Mac);
+
+		}
+
+
+		/// <summary>
+		/// The detail must already hold Mac and ChannelNo; CameId becomes -1 when no row matches,
+		/// and the other fields then keep their old values.
+		/// </summary>
+		public void Load(ref Came_MailDetail detail)
+		{ 
+			StringBuilder sqlBuilder = new StringBuilder();
+			sqlBuilder.Append("SELECT TOP 1 [");
+			sqlBuilder.Append(Came_MailDetail.CameraIdField);
+			sqlBuilder.Append("] , ");
+			sqlBuilder.Append(Came_MailDetail.EnableSMTPField);
+			sqlBuilder.Append(",");
+			sqlBuilder.Append(Came_MailDetail.SMTPServerField);
+			sqlBuilder.Append(",");
+			sqlBuilder.Append(Came_MailDetail.UserNameField);
+			sqlBuilder.Append(",");
+			sqlBuilder.Append(Came_MailDetail.PasswordField);
+			sqlBuilder.Append(",");
+			sqlBuilder.Append(Came_MailDetail.PortField);
+			sqlBuilder.Append(",");
+			sqlBuilder.Append(Came_MailDetail.SendFromField);
+			sqlBuilder.Append(",");
+			sqlBuilder.Append(Came_MailDetail.SubjectField);
+			sqlBuilder.Append(",");
+			sqlBuilder.Append(Came_MailDetail.RecipentField);
+			sqlBuilder.Append(", ");
+			sqlBuilder.Append(Came_MailDetail.CheckFlagField);
+			
+			sqlBuilder.Append(" FROM ");
+			sqlBuilder.Append(Came_MailDetail.TableName);
+			sqlBuilder.Append(" WHERE ");
+			sqlBuilder.Append(Came_MailDetail.MacFiled);
+			sqlBuilder.Append(" = ? AND ");
+			sqlBuilder.Append(Came_MailDetail.ChannelNoField);
+			sqlBuilder.Append(" = ");
+			sqlBuilder.Append(detail.ChannelNo.ToString());
+
+
+
+			DataRow dr = GetRow(sqlBuilder.ToString(),detail.Mac);
+			if(dr!=null)
+			{
+				detail.CameId = (int)dr[Came_MailDetail.CameraIdField];
+
+				if(dr[Came_MailDetail.SMTPServerField] ==null)
+				{detail.SMTPServer = "";}
+				else{detail.SMTPServer = dr[Came_MailDetail.SMTPServerField].ToString();}
+				
+				if(dr[Came_MailDetail.UserNameField]==null)
+				{detail.UserName ="";}
+				else{detail.UserName = dr[Came_MailDetail.UserNameField].ToString();}
+
+
+				if(dr[Came_MailDetail.PasswordField] == null)
+				{detail.Password = "";}
+				else{detail.Password = dr[Came_MailDetail.PasswordField].ToString();}
+
+
+				// Only the port checks DBNull.Value; an empty port becomes -1.
+				if(dr[Came_MailDetail.PortField] ==null || dr[Came_MailDetail.PortField] == DBNull.Value)
+				{detail.Port = -1;}
+				else{detail.Port = (int)dr[Came_MailDetail.PortField];}
+
+
+				// An empty boolean column is DBNull, not null, so these casts to bool throw
+				// instead of giving false.
+				if(dr[Came_MailDetail.EnableSMTPField] ==null)
+				{detail.EnableSMTP = false;}
+				else{detail.EnableSMTP = (bool)dr[Came_MailDetail.EnableSMTPField];}
+
+
+				if(dr[Came_MailDetail.SendFromField] ==null)
+				{detail.SendFrom = "";}
+				else{detail.SendFrom = dr[Came_MailDetail.SendFromField].ToString();}
+
+				if(dr[Came_MailDetail.SubjectField]==null)
+				{detail.Subject = "";}
+				else{detail.Subject = dr[Came_MailDetail.SubjectField].ToString();}
+
+
+				if(dr[Came_MailDetail.RecipentField] == null)
+				{detail.Recipent = "";}
+				else { detail.Recipent = dr[Came_MailDetail.RecipentField].ToString();}
+
+
+				if(dr[Came_MailDetail.CheckFlagField]==null)
+				{detail.CheckFlag = false;}
+				else
+				{detail.CheckFlag = (bool)dr[Came_MailDetail.CheckFlagField];}
+			}
+			else
+			{detail.CameId = -1;}
+		}//end of function
+	}//end of class;
+}//end of namespace

@@ -1,0 +1,10 @@
+namespace ATLWEBSURVCOMLib
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Handler for DBclick, which carries no data. It is hidden from COM.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void _IATLWebSurvEvents_DBclickEventHandler();
+}
