@@ -150,6 +150,9 @@ namespace Galdafen.SharpPlayerLia
 				ms.WriteByte((byte)bty);
 				bty=stm.ReadByte();
 			}
+			// Closing hands the connection back; an unclosed response holds it, and the next
+			// requests to the same device wait for it until they time out.
+			hwr.Close();
 			return ms.ToArray();
 		}
 

@@ -106,7 +106,7 @@ namespace Galdafen.SharpPlayerLia
 			string url=_Url+"/"+SharpCgi.CGI_SetCameraName+"?CameraName="+
 				Uri.EscapeDataString(cameraName)+"&Camera="+channelNumber;
 
-			SharpCgi.GetResponse(_Root, _RootPassword, url, "GET", null);
+			SharpCgi.GetString(_Root, _RootPassword, url, "GET",null);
 		}
 		#endregion
 
@@ -231,7 +231,7 @@ namespace Galdafen.SharpPlayerLia
 			}
 			url+=param;
 
-			SharpCgi.GetResponse(_Root,_RootPassword,url,"GET",null);
+			SharpCgi.GetString(_Root,_RootPassword,url,"GET",null);
 			
 		}
 		
@@ -283,7 +283,7 @@ namespace Galdafen.SharpPlayerLia
 
 			url+=param;
 
-			SharpCgi.GetResponse(_Root,_RootPassword,url,"GET",null);
+			SharpCgi.GetString(_Root,_RootPassword,url,"GET",null);
 		}
 
 		#endregion
@@ -306,7 +306,7 @@ namespace Galdafen.SharpPlayerLia
 			{
 				url+="false";
 			}
-			SharpCgi.GetResponse(_Root,_RootPassword,url,"GET",null);
+			SharpCgi.GetString(_Root,_RootPassword,url,"GET",null);
 		}
 		#endregion
 
@@ -320,7 +320,7 @@ namespace Galdafen.SharpPlayerLia
 		public void SetUser(string userName,string pass)
 		{
 			string url=_Url+"/"+SharpCgi.CGI_SetUser+"?User="+Uri.EscapeDataString(userName)+"&Pass="+Uri.EscapeDataString(pass);
-			SharpCgi.GetResponse(_Root,_RootPassword,url,"GET",null);
+			SharpCgi.GetString(_Root,_RootPassword,url,"GET",null);
 
 		}
 		#endregion
@@ -339,7 +339,7 @@ namespace Galdafen.SharpPlayerLia
 			string url=_Url+"/"+SharpCgi.CGI_SetDeviceName+
 				"?CameraName="+Uri.EscapeDataString(deviceName);
 
-			SharpCgi.GetResponse(_Root,_RootPassword,url,"GET",null);
+			SharpCgi.GetString(_Root,_RootPassword,url,"GET",null);
 		}
 
 		/// <summary>
@@ -356,7 +356,7 @@ namespace Galdafen.SharpPlayerLia
 			}
 
 			url+=param;
-			SharpCgi.GetResponse(_Root,_RootPassword,url,"GET",null);
+			SharpCgi.GetString(_Root,_RootPassword,url,"GET",null);
 
 		}
 

@@ -67,6 +67,22 @@ namespace MCLISTLib
         void ChangeConfiguration();
     }
     
+    /// <summary>
+    /// The coclass interface: the control's methods together with its events.
+    /// </summary>
+    [ComImport()]
+    [Guid("D665D281-50C7-40D4-8587-F97B329C93A1")]
+    [CoClass(typeof(McListClass))]
+    public interface McList : _DMcList, _DMcListEvents_Event
+    {
+    }
+
+    [ComVisible(false)]
+    [ComEventInterface(typeof(_DMcListEvents), typeof(_DMcListEvents_EventProvider))]
+    public interface _DMcListEvents_Event
+    {
+    }
+
     [ComImport()]
     [TypeLibType(((short)(0x1000)))]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
@@ -112,7 +128,6 @@ namespace MCLISTLib
         }
     }
     
-    [TypeLibType(((short)(0x0010)))]
     [ComVisible(false)]
     public delegate void _DMcListEvents_InfoComInEventHandler();
 }

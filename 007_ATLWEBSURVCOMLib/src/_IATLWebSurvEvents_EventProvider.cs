@@ -2,6 +2,7 @@ namespace ATLWEBSURVCOMLib
 {
     using System;
     using System.Collections;
+    using System.Reflection;
     using System.Runtime.InteropServices;
     using System.Threading;
 
@@ -242,7 +243,9 @@ namespace ATLWEBSURVCOMLib
         {
             // Runs the finalization cleanup directly, then suppresses the finalizer so the garbage
             // collector does not repeat it.
-            this.Finalize();
+            typeof(_IATLWebSurvEvents_EventProvider)
+                .GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(this, null);
             GC.SuppressFinalize(this);
         }
 

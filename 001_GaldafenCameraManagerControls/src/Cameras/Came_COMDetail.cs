@@ -181,7 +181,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			url += "&Parity=" + ((int)this.Parity).ToString();
 			url += "&DataBits= " + this.DataBits;
 			url += "&StopBits=" + this.StopBits;
-			SharpCgi.GetResponse(root,pass,url,"GET",null);
+			SharpCgi.GetString(root,pass,url,"GET",null);
 		}
 
 

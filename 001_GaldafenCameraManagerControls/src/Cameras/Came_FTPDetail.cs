@@ -284,7 +284,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			// or a space changes the query; Enable is sent as "True" or "False".
 			String paraStr = "http://"+this.Ip+":"+this.CamePort+"/SetFtp.cgi?"+"Enable="+this.EnableUpload+"&FtpServer="+this.FTPServer+"&User="+this.UserName+"&Pass="+this.Password+"&Account="+this.Account+"&UploadPath="+this.UploadPath;
 			
-			SharpCgi.GetResponse(this.Root,this.RootPass,paraStr,"GET",null);
+			SharpCgi.GetString(this.Root,this.RootPass,paraStr,"GET",null);
 		}
 		#endregion
 

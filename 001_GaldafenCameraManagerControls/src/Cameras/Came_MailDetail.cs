@@ -348,7 +348,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
                 cgiFormat += "CHECK";
             }
 
-            Galdafen.SharpPlayerLia.SharpCgi.GetResponse(this._Root, this._RootPass, cgiFormat, "GET", null);
+            Galdafen.SharpPlayerLia.SharpCgi.GetString(this._Root, this._RootPass, cgiFormat, "GET",null);
         }
 
         #endregion

@@ -64,7 +64,7 @@ namespace Galdafen.CameraManager.Controls.User
 			}
 			string url = "http://" + came.IP + ":" + came.Port.ToString() + "/DelUser.cgi?User=" + detail.UserName;
 
-			SharpCgi.GetResponse("root", came.RootPass, url, "GET", null);
+			SharpCgi.GetString("root", came.RootPass, url, "GET",null);
 		}
 
 		/// <summary>
@@ -78,7 +78,7 @@ namespace Galdafen.CameraManager.Controls.User
 			}
 			string url = "http://" + came.IP + ":" + came.Port.ToString() + "/SetUser.cgi?User=" + detail.UserName + "&Pass=" + detail.Password;
 
-			SharpCgi.GetResponse("root", came.RootPass, url, "GET", null);
+			SharpCgi.GetString("root", came.RootPass, url, "GET",null);
 		}
 	}
 

@@ -238,6 +238,23 @@ namespace Blue.Windows.Controls
 			}
 		}
 
+		private void XPFormBase_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			if (e.Button!=MouseButtons.Left)
+			{
+				return;
+			}
+			if((this.Width-23<e.X) && (e.X<this.Width-7) && (7<e.Y) && ( e.Y<20))
+			{
+				this.Close();
+			}
+			else
+			{
+				_CP = new Point(e.X,e.Y);
+				_IsLeftDown = true;
+			}
+		}
+
 		private void XPFormBase_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if (e.Button==MouseButtons.Left)
