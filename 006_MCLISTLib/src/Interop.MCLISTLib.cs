@@ -17,6 +17,18 @@ namespace MCLISTLib
     [ClassInterface(ClassInterfaceType.None)]
     public class McListClass : _DMcList, McList, _DMcListEvents_Event
     {
+        [DispId(1)]
+        public virtual extern string DeviceName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(2)]
+        public virtual extern string Mac { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(3)]
+        public virtual extern string IP { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(4)]
+        public virtual extern int Port { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(5)]
+        public virtual extern string Model { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(6)]
+        public virtual extern string Version { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(10)]
         public virtual extern bool StartUp();
@@ -47,6 +59,19 @@ namespace MCLISTLib
     [TypeLibType(((short)(0x1010)))]
     public interface _DMcList
     {
+        // The identity of the device that GetAt selected.
+        [DispId(1)]
+        string DeviceName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(2)]
+        string Mac { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(3)]
+        string IP { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(4)]
+        int Port { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(5)]
+        string Model { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(6)]
+        string Version { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(10)]
         bool StartUp();

@@ -61,7 +61,9 @@ namespace CameraStub
 		public void Start()
 		{
 			_Listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
-			_Listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
+			// The identity (GetData.cgi) is open to discovery; everything else asks for a login.
+			_Listener.AuthenticationSchemeSelectorDelegate = r =>
+				r.Url.AbsolutePath == "/GetData.cgi" ? AuthenticationSchemes.Anonymous : AuthenticationSchemes.Basic;
 			_Listener.Realm = "camera";
 			_Listener.Start();
 			Thread t = new Thread(Serve);
@@ -107,7 +109,7 @@ namespace CameraStub
 			lock (_Lock)
 			{
 				string pass;
-				if (id == null || !_Users.TryGetValue(id.Name, out pass) || pass != id.Password)
+				if (ctx.Request.Url.AbsolutePath != "/GetData.cgi" && (id == null || !_Users.TryGetValue(id.Name, out pass) || pass != id.Password))
 				{
 					res.StatusCode = 401;
 					res.AddHeader("WWW-Authenticate", "Basic realm=\"camera\"");
