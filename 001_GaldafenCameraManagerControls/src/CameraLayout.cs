@@ -3,7 +3,7 @@ using System.Collections;
 using Galdafen.CameraManager.Controls.Data;
 using System.Data;
 
-namespace Galdafen.CameraManager.Controls
+namespace Galdafen.CameraManager.Controls.Cameras
 {
     #region
     /// <summary>

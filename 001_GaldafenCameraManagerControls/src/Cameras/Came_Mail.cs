@@ -26,20 +26,20 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			// Recipent, Subject, then Mac in the WHERE clause, matching the arguments below.
 			sqlBuilder.Append(" = ? , ");
 
-			sqlBuilder.Append(Came_MailDetail.PortField);
+			sqlBuilder.Append(Came_MailDetail.Port_EmailField);
 			sqlBuilder.Append(" = ");
 			sqlBuilder.Append(detail.Port.ToString());
 			sqlBuilder.Append(" , ");
 
-			sqlBuilder.Append(Came_MailDetail.UserNameField);
+			sqlBuilder.Append(Came_MailDetail.User_EmailField);
 			sqlBuilder.Append(" = ? , ");
-			sqlBuilder.Append(Came_MailDetail.PasswordField);
-			sqlBuilder.Append(" = ? , ");
-
-			sqlBuilder.Append(Came_MailDetail.SendFromField);
+			sqlBuilder.Append(Came_MailDetail.Pswd_EmailField);
 			sqlBuilder.Append(" = ? , ");
 
-			sqlBuilder.Append(Came_MailDetail.RecipentField);
+			sqlBuilder.Append(Came_MailDetail.SenderFromField);
+			sqlBuilder.Append(" = ? , ");
+
+			sqlBuilder.Append(Came_MailDetail.RecipientField);
 			sqlBuilder.Append(" = ? , ");
 
 			sqlBuilder.Append(Came_MailDetail.SubjectField);
@@ -76,23 +76,23 @@ namespace Galdafen.CameraManager.Controls.Cameras
 		{ 
 			StringBuilder sqlBuilder = new StringBuilder();
 			sqlBuilder.Append("SELECT TOP 1 [");
-			sqlBuilder.Append(Came_MailDetail.CameraIdField);
+			sqlBuilder.Append(Came_MailDetail.CameIdField);
 			sqlBuilder.Append("] , ");
 			sqlBuilder.Append(Came_MailDetail.EnableSMTPField);
 			sqlBuilder.Append(",");
 			sqlBuilder.Append(Came_MailDetail.SMTPServerField);
 			sqlBuilder.Append(",");
-			sqlBuilder.Append(Came_MailDetail.UserNameField);
+			sqlBuilder.Append(Came_MailDetail.User_EmailField);
 			sqlBuilder.Append(",");
-			sqlBuilder.Append(Came_MailDetail.PasswordField);
+			sqlBuilder.Append(Came_MailDetail.Pswd_EmailField);
 			sqlBuilder.Append(",");
-			sqlBuilder.Append(Came_MailDetail.PortField);
+			sqlBuilder.Append(Came_MailDetail.Port_EmailField);
 			sqlBuilder.Append(",");
-			sqlBuilder.Append(Came_MailDetail.SendFromField);
+			sqlBuilder.Append(Came_MailDetail.SenderFromField);
 			sqlBuilder.Append(",");
 			sqlBuilder.Append(Came_MailDetail.SubjectField);
 			sqlBuilder.Append(",");
-			sqlBuilder.Append(Came_MailDetail.RecipentField);
+			sqlBuilder.Append(Came_MailDetail.RecipientField);
 			sqlBuilder.Append(", ");
 			sqlBuilder.Append(Came_MailDetail.CheckFlagField);
 			
@@ -110,26 +110,26 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			DataRow dr = GetRow(sqlBuilder.ToString(),detail.Mac);
 			if(dr!=null)
 			{
-				detail.CameId = (int)dr[Came_MailDetail.CameraIdField];
+				detail.CameId = (int)dr[Came_MailDetail.CameIdField];
 
 				if(dr[Came_MailDetail.SMTPServerField] ==null)
 				{detail.SMTPServer = "";}
 				else{detail.SMTPServer = dr[Came_MailDetail.SMTPServerField].ToString();}
 				
-				if(dr[Came_MailDetail.UserNameField]==null)
+				if(dr[Came_MailDetail.User_EmailField]==null)
 				{detail.UserName ="";}
-				else{detail.UserName = dr[Came_MailDetail.UserNameField].ToString();}
+				else{detail.UserName = dr[Came_MailDetail.User_EmailField].ToString();}
 
 
-				if(dr[Came_MailDetail.PasswordField] == null)
+				if(dr[Came_MailDetail.Pswd_EmailField] == null)
 				{detail.Password = "";}
-				else{detail.Password = dr[Came_MailDetail.PasswordField].ToString();}
+				else{detail.Password = dr[Came_MailDetail.Pswd_EmailField].ToString();}
 
 
 				// Only the port checks DBNull.Value; an empty port becomes -1.
-				if(dr[Came_MailDetail.PortField] ==null || dr[Came_MailDetail.PortField] == DBNull.Value)
+				if(dr[Came_MailDetail.Port_EmailField] ==null || dr[Came_MailDetail.Port_EmailField] == DBNull.Value)
 				{detail.Port = -1;}
-				else{detail.Port = (int)dr[Came_MailDetail.PortField];}
+				else{detail.Port = (int)dr[Came_MailDetail.Port_EmailField];}
 
 
 				// An empty boolean column is DBNull, not null, so these casts to bool throw
@@ -139,18 +139,18 @@ namespace Galdafen.CameraManager.Controls.Cameras
 				else{detail.EnableSMTP = (bool)dr[Came_MailDetail.EnableSMTPField];}
 
 
-				if(dr[Came_MailDetail.SendFromField] ==null)
+				if(dr[Came_MailDetail.SenderFromField] ==null)
 				{detail.SendFrom = "";}
-				else{detail.SendFrom = dr[Came_MailDetail.SendFromField].ToString();}
+				else{detail.SendFrom = dr[Came_MailDetail.SenderFromField].ToString();}
 
 				if(dr[Came_MailDetail.SubjectField]==null)
 				{detail.Subject = "";}
 				else{detail.Subject = dr[Came_MailDetail.SubjectField].ToString();}
 
 
-				if(dr[Came_MailDetail.RecipentField] == null)
+				if(dr[Came_MailDetail.RecipientField] == null)
 				{detail.Recipent = "";}
-				else { detail.Recipent = dr[Came_MailDetail.RecipentField].ToString();}
+				else { detail.Recipent = dr[Came_MailDetail.RecipientField].ToString();}
 
 
 				if(dr[Came_MailDetail.CheckFlagField]==null)

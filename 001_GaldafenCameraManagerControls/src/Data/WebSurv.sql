@@ -1,0 +1,87 @@
+-- The database both programs share: the tables and columns the code's SQL names. Dates are kept
+-- as the text the code writes. Run on a new database file by the data provider.
+CREATE TABLE UserInfo (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  UserName TEXT NOT NULL DEFAULT '',
+  [Password] TEXT NOT NULL DEFAULT '',
+  Privilege INT NOT NULL DEFAULT 2,
+  OldLoginTime DATETIME NOT NULL DEFAULT '01/01/2000 00:00:00'
+);
+INSERT INTO UserInfo (UserName, [Password], Privilege) VALUES ('Admin', 'admin', 0);
+
+CREATE TABLE Camera (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  DeviceName TEXT NOT NULL DEFAULT '',
+  CameraName TEXT NOT NULL DEFAULT '',
+  Mac TEXT NOT NULL DEFAULT '',
+  Ip TEXT NOT NULL DEFAULT '',
+  Port INT NOT NULL DEFAULT 80,
+  Remark TEXT NOT NULL DEFAULT '',
+  ChannelNum INT NOT NULL DEFAULT 0,
+  Version TEXT NOT NULL DEFAULT '',
+  DeviceModel TEXT NOT NULL DEFAULT '',
+  MultiPort YESNO NOT NULL DEFAULT 0,
+  ROOTPWD TEXT NOT NULL DEFAULT '',
+  PtzControl YESNO NOT NULL DEFAULT 0,
+  SnapshotDir TEXT NOT NULL DEFAULT '',
+  IsAlert YESNO NOT NULL DEFAULT 0,
+  AbleMontionDetect YESNO NOT NULL DEFAULT 0,
+  SendInfo_Ftp YESNO NOT NULL DEFAULT 0,
+  Server_Ftp TEXT NOT NULL DEFAULT '',
+  FTP_Port INT NOT NULL DEFAULT 21,
+  User_Ftp TEXT NOT NULL DEFAULT '',
+  Pswd_Ftp TEXT NOT NULL DEFAULT '',
+  UpLoadDir_Ftp TEXT NOT NULL DEFAULT '',
+  Account_Ftp TEXT NOT NULL DEFAULT '',
+  SendInfo_Email YESNO NOT NULL DEFAULT 0,
+  Server_Email TEXT NOT NULL DEFAULT '',
+  Port_Email INT NOT NULL DEFAULT 25,
+  User_Email TEXT NOT NULL DEFAULT '',
+  Pswd_Email TEXT NOT NULL DEFAULT '',
+  Sender_Email TEXT NOT NULL DEFAULT '',
+  Receiver_Email TEXT NOT NULL DEFAULT '',
+  Subject_Email TEXT NOT NULL DEFAULT '',
+  CheckPswd_Email YESNO NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Recording (
+  id INTEGER PRIMARY KEY AUTOINCREMENT,
+  ScheduleDate DATETIME,
+  ScheduleTime DATETIME,
+  DeviceID INT NOT NULL DEFAULT 0,
+  RepeatType INT NOT NULL DEFAULT 0,
+  RepeatLength INT NOT NULL DEFAULT 0,
+  RecordLength INT NOT NULL DEFAULT 0,
+  Path TEXT NOT NULL DEFAULT '',
+  MaxSize INT NOT NULL DEFAULT 0,
+  RepeatByWeekday TEXT NOT NULL DEFAULT '',
+  Endat DATETIME,
+  FPS INT NOT NULL DEFAULT 0,
+  Channel INT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE TLayoutCollection (
+  CollectionId INTEGER PRIMARY KEY AUTOINCREMENT,
+  LayoutName TEXT NOT NULL DEFAULT ''
+);
+
+CREATE TABLE TLayout (
+  LayoutId INTEGER PRIMARY KEY AUTOINCREMENT,
+  CollectionId INT NOT NULL DEFAULT 0,
+  CameraId_List TEXT NOT NULL DEFAULT '',
+  RotateTime INT NOT NULL DEFAULT 0,
+  BandWidth INT NOT NULL DEFAULT 400
+);
+
+-- Device models: A1 model, A2 COM settings, A3 channels, A4 NTSC and A5 PAL resolutions,
+-- A6 RS232 and A7 RS485 support.
+CREATE TABLE A0 (
+  A1 TEXT NOT NULL DEFAULT '',
+  A2 YESNO NOT NULL DEFAULT 0,
+  A3 INT NOT NULL DEFAULT 1,
+  A4 TEXT NOT NULL DEFAULT '',
+  A5 TEXT NOT NULL DEFAULT '',
+  A6 YESNO NOT NULL DEFAULT 0,
+  A7 YESNO NOT NULL DEFAULT 0
+);
+INSERT INTO A0 VALUES ('WS-4000', 1, 4, '720x480,352x240,176x120', '720x576,352x288,176x144', 1, 1);
