@@ -100,7 +100,7 @@ namespace CustomControls.ApplicationBlocks
 			private readonly PropertyCommand _Command;
 
 			public CommandedProperty(PropertyDescriptor inner, PropertyCommand command)
-				: base(inner)
+				: base(inner, new Attribute[] { new ReadOnlyAttribute(command.ReadOnly) })
 			{
 				_Inner = inner;
 				_Command = command;
@@ -113,7 +113,12 @@ namespace CustomControls.ApplicationBlocks
 			public override bool CanResetValue(object component) { return _Inner.CanResetValue(component); }
 			public override object GetValue(object component) { return _Inner.GetValue(component); }
 			public override void ResetValue(object component) { _Inner.ResetValue(component); }
-			public override void SetValue(object component, object value) { _Inner.SetValue(component, value); }
+			public override void SetValue(object component, object value)
+			{
+				// Set through reflection: the inner descriptor refuses a property marked read-only.
+				component.GetType().GetProperty(Name).SetValue(component, value, null);
+				OnValueChanged(component, EventArgs.Empty);
+			}
 			public override bool ShouldSerializeValue(object component) { return _Inner.ShouldSerializeValue(component); }
 		}
 	}

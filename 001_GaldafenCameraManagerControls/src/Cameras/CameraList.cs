@@ -37,6 +37,8 @@ namespace Galdafen.CameraManager.Controls.Cameras
 		private System.Windows.Forms.ColumnHeader ModelHeader;
 		private System.Windows.Forms.ColumnHeader MacHeader;
 		private System.Windows.Forms.MenuItem miCameraUser;
+		private System.Windows.Forms.MenuItem miSetRootPass;
+		private System.Windows.Forms.MenuItem miBandWidth;
 
         private System.ComponentModel.Container components = null;
 
@@ -165,6 +167,8 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			this.miProperty = new System.Windows.Forms.MenuItem();
 			this.miRecord = new System.Windows.Forms.MenuItem();
 			this.miCameraUser = new System.Windows.Forms.MenuItem();
+			this.miSetRootPass = new System.Windows.Forms.MenuItem();
+			this.miBandWidth = new System.Windows.Forms.MenuItem();
 			this.SuspendLayout();
 			// 
 			// listView1
@@ -225,7 +229,9 @@ namespace Galdafen.CameraManager.Controls.Cameras
 																						 this.miDel,
 																						 this.miProperty,
 																						 this.miRecord,
-																						 this.miCameraUser});
+																						 this.miCameraUser,
+																						 this.miSetRootPass,
+																						 this.miBandWidth});
 			// 
 			// miAdd
 			// 
@@ -270,6 +276,18 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			this.miCameraUser.Index = 4;
 			this.miCameraUser.Text = "Camera Users Manage";
 			this.miCameraUser.Click += new System.EventHandler(this.miCameraUser_Click);
+			// 
+			// miSetRootPass
+			// 
+			this.miSetRootPass.Index = 5;
+			this.miSetRootPass.Text = "Set Root Password";
+			this.miSetRootPass.Click += new System.EventHandler(this.miSetRootPass_Click);
+			// 
+			// miBandWidth
+			// 
+			this.miBandWidth.Index = 6;
+			this.miBandWidth.Text = "Band Width";
+			this.miBandWidth.Click += new System.EventHandler(this.miBandWidth_Click);
 			// 
 			// CameraList
 			// 
@@ -389,6 +407,12 @@ namespace Galdafen.CameraManager.Controls.Cameras
             else
             {
                 entity.PropertyCommands.Add(new PropertyCommand("Name",true,false,"Camera Name"));
+            }
+
+            // A new camera's address and channel are typed in, then Auto Detection reads its names.
+            foreach(string name in new string[]{"IP","Port","ChannelNo"})
+            {
+                entity.PropertyCommands.Add(new PropertyCommand(name,true,false,name));
             }
 
 			frm.PropertyObject=entity;

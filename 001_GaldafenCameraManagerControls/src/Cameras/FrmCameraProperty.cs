@@ -251,8 +251,15 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			}
 		}
 
+        /// <summary>
+        /// Sends the camera's name to its device, logging in as root.
+        /// </summary>
         private void UpdateCameraByCgi()
         {
+            CameraEntity cameraEntity = this._PG.SelectedObject as CameraEntity;
+            string rootPass = cameraEntity.RootPass == null || cameraEntity.RootPass.Length == 0 ? "pass" : cameraEntity.RootPass;
+            SharpPlayer player = new SharpPlayer("root", rootPass, cameraEntity.IP, cameraEntity.Port);
+            player.SetCameraName(cameraEntity.ChannelNo, cameraEntity.Name);
         }
 
 		private void btnPassword_Click(object sender, System.EventArgs e)
