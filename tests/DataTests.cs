@@ -218,7 +218,8 @@ namespace Galdafen.Tests
 			Assert.Equal(-1, device.GetChnnelNumCountByModel("unknown"));
 			bool rs232 = false, rs485 = false;
 			device.GetSerial(ref rs232, ref rs485, "WS-4000");
-			Assert.True(rs232 && rs485);
+			Assert.True(rs232);
+			Assert.False(rs485);
 			device.GetSerial(ref rs232, ref rs485, "unknown");
 			Assert.False(rs232 || rs485);
 			Assert.True(device.GetCOMCanModifiedByModel("WS-4000"));

@@ -13,8 +13,10 @@ namespace Galdafen.CameraManager
 	{
 		private System.Windows.Forms.TabControl tabControl1;
 		private System.Windows.Forms.TabPage tpCameraList;
+		private System.Windows.Forms.TabPage tpDevice;
 		private System.Windows.Forms.TabPage tpUsers;
 		private CameraList cameraList1;
+		private CtlDevice ctlDevice1;
 		private UserList userList1;
 
 		public MainForm()
@@ -27,8 +29,10 @@ namespace Galdafen.CameraManager
 		{
 			this.tabControl1 = new System.Windows.Forms.TabControl();
 			this.tpCameraList = new System.Windows.Forms.TabPage();
+			this.tpDevice = new System.Windows.Forms.TabPage();
 			this.tpUsers = new System.Windows.Forms.TabPage();
 			this.cameraList1 = new CameraList();
+			this.ctlDevice1 = new CtlDevice();
 			this.userList1 = new UserList();
 			this.tabControl1.SuspendLayout();
 			this.SuspendLayout();
@@ -36,6 +40,7 @@ namespace Galdafen.CameraManager
 			// tabControl1
 			// 
 			this.tabControl1.Controls.Add(this.tpCameraList);
+			this.tabControl1.Controls.Add(this.tpDevice);
 			this.tabControl1.Controls.Add(this.tpUsers);
 			this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tabControl1.Name = "tabControl1";
@@ -47,6 +52,12 @@ namespace Galdafen.CameraManager
 			this.tpCameraList.Name = "tpCameraList";
 			this.tpCameraList.Text = "Camera List";
 			// 
+			// tpDevice
+			// 
+			this.tpDevice.Controls.Add(this.ctlDevice1);
+			this.tpDevice.Name = "tpDevice";
+			this.tpDevice.Text = "Device Settings";
+			// 
 			// tpUsers
 			// 
 			this.tpUsers.Controls.Add(this.userList1);
@@ -57,6 +68,11 @@ namespace Galdafen.CameraManager
 			// 
 			this.cameraList1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.cameraList1.Name = "cameraList1";
+			// 
+			// ctlDevice1
+			// 
+			this.ctlDevice1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.ctlDevice1.Name = "ctlDevice1";
 			// 
 			// userList1
 			// 
