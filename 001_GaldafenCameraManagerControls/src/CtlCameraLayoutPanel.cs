@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Galdafen.CameraManager.Controls.Viwers;
 using Blue.Windows.Controls.Panel;
 
-namespace Galdafen.CameraManager.Controls
+namespace Galdafen.CameraManager.Controls.Cameras
 {
     /// <summary>
     /// Arranges 4, 9, 13 or 16 player tiles and saves or loads their cameras as a named layout

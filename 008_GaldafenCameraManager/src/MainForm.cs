@@ -14,9 +14,11 @@ namespace Galdafen.CameraManager
 		private System.Windows.Forms.TabControl tabControl1;
 		private System.Windows.Forms.TabPage tpCameraList;
 		private System.Windows.Forms.TabPage tpDevice;
+		private System.Windows.Forms.TabPage tpLayout;
 		private System.Windows.Forms.TabPage tpUsers;
 		private CameraList cameraList1;
 		private CtlDevice ctlDevice1;
+		private CtlLayout ctlLayout1;
 		private UserList userList1;
 
 		public MainForm()
@@ -30,9 +32,11 @@ namespace Galdafen.CameraManager
 			this.tabControl1 = new System.Windows.Forms.TabControl();
 			this.tpCameraList = new System.Windows.Forms.TabPage();
 			this.tpDevice = new System.Windows.Forms.TabPage();
+			this.tpLayout = new System.Windows.Forms.TabPage();
 			this.tpUsers = new System.Windows.Forms.TabPage();
 			this.cameraList1 = new CameraList();
 			this.ctlDevice1 = new CtlDevice();
+			this.ctlLayout1 = new CtlLayout();
 			this.userList1 = new UserList();
 			this.tabControl1.SuspendLayout();
 			this.SuspendLayout();
@@ -41,6 +45,7 @@ namespace Galdafen.CameraManager
 			// 
 			this.tabControl1.Controls.Add(this.tpCameraList);
 			this.tabControl1.Controls.Add(this.tpDevice);
+			this.tabControl1.Controls.Add(this.tpLayout);
 			this.tabControl1.Controls.Add(this.tpUsers);
 			this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tabControl1.Name = "tabControl1";
@@ -58,6 +63,12 @@ namespace Galdafen.CameraManager
 			this.tpDevice.Name = "tpDevice";
 			this.tpDevice.Text = "Device Settings";
 			// 
+			// tpLayout
+			// 
+			this.tpLayout.Controls.Add(this.ctlLayout1);
+			this.tpLayout.Name = "tpLayout";
+			this.tpLayout.Text = "Layout";
+			// 
 			// tpUsers
 			// 
 			this.tpUsers.Controls.Add(this.userList1);
@@ -73,6 +84,11 @@ namespace Galdafen.CameraManager
 			// 
 			this.ctlDevice1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.ctlDevice1.Name = "ctlDevice1";
+			// 
+			// ctlLayout1
+			// 
+			this.ctlLayout1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.ctlLayout1.Name = "ctlLayout1";
 			// 
 			// userList1
 			// 

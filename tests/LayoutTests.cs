@@ -1,0 +1,77 @@
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Galdafen.CameraManager.Controls.Cameras;
+using Galdafen.CameraManager.Controls.Viwers;
+using Xunit;
+
+namespace Galdafen.Tests
+{
+	public class LayoutTests
+	{
+		[Fact]
+		public void GridsPlaceTheirTilesRowByRowAndThirteenWidensTheFirst()
+		{
+			Db.Fresh();
+			using (CtlCameraLayoutPanel panel = new CtlCameraLayoutPanel())
+			{
+				panel.ClientSize = new Size(416, 336);
+				foreach (ChannelType type in new[] { ChannelType.FOUR, ChannelType.NINE, ChannelType.THIRTEEN, ChannelType.SIXTEEN })
+				{
+					panel.Channel = type;
+					int side = type == ChannelType.FOUR ? 2 : type == ChannelType.NINE ? 3 : 4;
+					int w = (400 - 5 * (side - 1)) / side, h = (320 - 4 * (side - 1)) / side;
+					int cell = 0;
+					for (int i = 0; i < panel.Controls.Count; i++, cell++)
+					{
+						Rectangle expected = new Rectangle(8 + cell % side * (w + 5), 8 + cell / side * (h + 4), w, h);
+						if (type == ChannelType.THIRTEEN)
+						{
+							if (i == 0)
+							{
+								expected.Size = new Size(2 * w + 5, 2 * h + 4);
+							}
+							while (i > 0 && (cell == 1 || cell == 4 || cell == 5))
+							{
+								cell++;
+								expected.Location = new Point(8 + cell % side * (w + 5), 8 + cell / side * (h + 4));
+							}
+						}
+						Assert.Equal(expected, panel.Controls[i].Bounds);
+					}
+					Assert.Equal(type == ChannelType.THIRTEEN ? 13 : side * side, panel.Controls.Count);
+				}
+			}
+		}
+
+		private static void Drop(Control tile, int cameraId)
+		{
+			CameraEntity camera = new CameraEntity();
+			camera.Id = cameraId;
+			DragEventArgs e = new DragEventArgs(new DataObject(new CameraDropEventArgs(camera)), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+			typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tile, new object[] { e });
+		}
+
+		[Fact]
+		public void DroppedCamerasAreWhatTheTileSaves()
+		{
+			Db.Fresh();
+			CLayoutCollection layouts = new CLayoutCollection();
+			int id = layouts.Create("Hall");
+			using (Panel parent = new Panel())
+			{
+				CtlLayout_ATLWebSurv tile = new CtlLayout_ATLWebSurv();
+				parent.Controls.Add(tile);
+				int changes = 0;
+				tile.CamerasStatusChanged += (s, e) => changes++;
+				Drop(tile, 3);
+				Drop(tile, 7);
+				layouts.AddLayout(tile.CameraLayout, id);
+				tile.Clear();
+				layouts.AddLayout(tile.CameraLayout, id);
+				Assert.Equal(3, changes);
+				Assert.Equal(new[] { "3,7", "" }, System.Array.ConvertAll(layouts.GetLayouts(id), l => l.CameIdList));
+			}
+		}
+	}
+}
