@@ -49,6 +49,10 @@ namespace Galdafen.CameraManager.Controls.Cameras
 		{
 			get
 			{
+				// Read from the player each time, as the PTZ panel changes its speed and model.
+				_CameraCgiProperty.Ptz_Model = this.axATLWebSurv1.PTZ_MODEL;
+				_CameraCgiProperty.Speed = this.axATLWebSurv1.PTZ_SPEED;
+				_CameraCgiProperty.VidelMode = this.axATLWebSurv1.VideoMode;
 				return this._CameraCgiProperty;
 			}
 		}

@@ -34,3 +34,21 @@ namespace Galdafen.CameraManager.Controls.Cameras
 		OTHERS
 	}
 }
+
+namespace Galdafen.CameraManager.Controls.Cameras
+{
+	/// <summary>
+	/// PTZ protocols; the values are the PTZ_MODEL codes of the video control.
+	/// </summary>
+	public enum EPtz_Model
+	{
+		None = -1,
+		Lilin = 0,
+		Universal_Dome = 1,
+		IPDome = 2,
+		IND_7000EM_PT = 3,
+		IND_7000EM_PTZ = 4,
+		DYNACOLOR = 6,
+		IVR_8004EM = 103
+	}
+}

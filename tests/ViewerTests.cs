@@ -1,0 +1,111 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Galdafen.CameraManager.Controls.Cameras;
+using Galdafen.CameraManager.Controls.Viwers;
+using Xunit;
+
+namespace Galdafen.Tests
+{
+	public class ViewerTests
+	{
+		private static int AddCamera(string cs, CameraStub.Camera device, int channel)
+		{
+			CameraEntity entity = DataTests.Entity(device.Mac, channel, "Cam" + channel);
+			entity.Port = device.Port;
+			new Camera(cs).Add(entity);
+			return new Camera(cs).GetEntity(device.Mac, channel).Id;
+		}
+
+		[Fact]
+		public void ASavedLayoutPlaysInTheGridAndKeepsItsBandwidth()
+		{
+			string cs = Db.Fresh();
+			CameraStub.Camera first = Cameras.Start("00-0A-0B-0C-0D-01");
+			CameraStub.Camera second = Cameras.Start("00-0A-0B-0C-0D-02");
+			try
+			{
+				CLayoutCollection layouts = new CLayoutCollection();
+				int id = layouts.Create("Lobby");
+				for (int i = 0; i < 4; i++)
+				{
+					LayoutDetail tile = new LayoutDetail();
+					tile.AddCame(AddCamera(cs, i % 2 == 0 ? first : second, i));
+					if (i == 0)
+					{
+						tile.AddCame(AddCamera(cs, second, 3 + i));
+						tile.Rotate = 5;
+					}
+					layouts.AddLayout(tile, id);
+				}
+				using (Form form = new Form())
+				{
+					Ctl4Channel grid = new Ctl4Channel();
+					form.Controls.Add(grid);
+					grid.Channel = ChannelType.NINE;
+					grid.CameraLayout = layouts.GetDetail(id);
+					CtlWebSurvPlayer[] players = grid.Controls.OfType<CtlWebSurvPlayer>().ToArray();
+					Assert.Equal(new[] { 2, 1, 1, 1 }, players.Select(p => p.CameraList.Count));
+					Assert.All(players, p => Assert.True(p.IsConnected));
+					Assert.Equal(new[] { first.Port, second.Port, first.Port, second.Port }, players.Select(p => p.OcxPlayer.HttpPort));
+					Timer rotation = (Timer)typeof(CtlWebSurvPlayer).GetField("timer1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(players[0]);
+					Assert.True(rotation.Enabled);
+					Assert.Equal(5000, rotation.Interval);
+
+					grid.SetBandToDB(700);
+					Assert.All(layouts.GetLayouts(id), l => Assert.Equal(700, l.BandWidth));
+					players[1].BandWidth = 300;
+					players[1].SetBandToDB();
+					Assert.Equal(new[] { 700, 300, 700, 700 }, layouts.GetLayouts(id).Select(l => l.BandWidth));
+				}
+			}
+			finally
+			{
+				first.Stop();
+				second.Stop();
+			}
+		}
+
+		[Fact]
+		public void PtzPanelShowsAndSetsThePlayersModelAndSpeed()
+		{
+			CameraStub.Camera camera = Cameras.Start();
+			try
+			{
+				using (Form form = new Form())
+				{
+					CtlWebSurvPlayer player = new CtlWebSurvPlayer();
+					CtlPtz ptz = new CtlPtz();
+					form.Controls.Add(player);
+					form.Controls.Add(ptz);
+					player.OcxPlayer.UserAccount = "root";
+					player.OcxPlayer.UserPassword = "pass";
+					player.OcxPlayer.Url = "http://127.0.0.1:" + camera.Port;
+					ComboBox[] combos = ptz.Controls.OfType<ComboBox>().ToArray();
+					ComboBox speed = combos.Single(c => c.Items.Contains("8"));
+					ComboBox model = combos.Single(c => c != speed);
+					player.OcxPlayer.PTZ_SPEED = 4;
+					ptz.Player = player;
+					Assert.Equal("4", speed.SelectedItem);
+					Assert.Equal("None", model.SelectedItem);
+					foreach (EPtz_Model value in Enum.GetValues(typeof(EPtz_Model)))
+					{
+						player.OcxPlayer.PTZ_MODEL = (int)value;
+						ptz.Player = player;
+						Assert.Equal(value.ToString(), model.SelectedItem);
+					}
+					foreach (EPtz_Model value in Enum.GetValues(typeof(EPtz_Model)))
+					{
+						model.SelectedItem = value.ToString();
+						Assert.Equal((int)value, player.OcxPlayer.PTZ_MODEL);
+					}
+				}
+			}
+			finally
+			{
+				camera.Stop();
+			}
+		}
+	}
+}
