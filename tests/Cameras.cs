@@ -21,6 +21,12 @@ namespace Galdafen.Tests
 		{
 			CameraStub.Camera camera = new CameraStub.Camera(FreePort(), mac, model, "Device", channels);
 			camera.Start();
+			// A process's first request loads the HTTP and login code, which on a cold machine can
+			// outlast the programs' own 1.5 s timeout (and their message box then stops the run).
+			HttpWebRequest first = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + camera.Port + "/GetName.cgi");
+			first.Credentials = new NetworkCredential("root", "pass");
+			first.Timeout = 60000;
+			first.GetResponse().Close();
 			return camera;
 		}
 	}
