@@ -149,17 +149,13 @@ namespace Galdafen.CameraManager.Controls.Cameras
 		}
 
 		/// <summary>
-		/// Lists every device found so far, keeping the ticks of those already listed.
+		/// Lists the devices found since the last call, keeping the ticks of those already listed.
 		/// </summary>
 		private void axMcList1_InfoComIn(object sender, System.EventArgs e)
 		{
-			for (short i = 0; i < this.axMcList1.GetTotalNumber(); i++)
+			for (short i = (short)this.listView1.Items.Count; i < this.axMcList1.GetTotalNumber(); i++)
 			{
 				this.axMcList1.GetAt(i);
-				if (i < this.listView1.Items.Count)
-				{
-					continue;
-				}
 				ListViewItem item = new ListViewItem(new string[]{this.axMcList1.DeviceName,
 																	 this.axMcList1.Mac,
 																	 this.axMcList1.IP,
