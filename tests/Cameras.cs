@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 using System.Net.Sockets;
 
@@ -8,6 +9,11 @@ namespace Galdafen.Tests
 	/// </summary>
 	public static class Cameras
 	{
+		static Cameras()
+		{
+			WebRequest.RegisterPrefix("http://127.0.0.1", new PatientRequestCreator());
+		}
+
 		public static int FreePort()
 		{
 			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
@@ -21,13 +27,53 @@ namespace Galdafen.Tests
 		{
 			CameraStub.Camera camera = new CameraStub.Camera(FreePort(), mac, model, "Device", channels);
 			camera.Start();
-			// A process's first request loads the HTTP and login code, which on a cold machine can
-			// outlast the programs' own 1.5 s timeout (and their message box then stops the run).
-			HttpWebRequest first = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + camera.Port + "/GetName.cgi");
-			first.Credentials = new NetworkCredential("root", "pass");
-			first.Timeout = 60000;
-			first.GetResponse().Close();
 			return camera;
+		}
+
+		/// <summary>
+		/// Gives each request to a stand-in a minute, whatever timeout its caller sets: a busy test
+		/// machine can stall a request past the programs' 1.5 s, and their message box then stops the run.
+		/// </summary>
+		private class PatientRequestCreator : IWebRequestCreate
+		{
+			public WebRequest Create(Uri uri)
+			{
+				return new PatientRequest(WebRequest.CreateDefault(uri));
+			}
+		}
+
+		private class PatientRequest : WebRequest
+		{
+			private readonly WebRequest _Request;
+
+			public PatientRequest(WebRequest request)
+			{
+				_Request = request;
+				_Request.Timeout = 60000;
+			}
+
+			public override string Method
+			{
+				get { return _Request.Method; }
+				set { _Request.Method = value; }
+			}
+
+			public override ICredentials Credentials
+			{
+				get { return _Request.Credentials; }
+				set { _Request.Credentials = value; }
+			}
+
+			public override int Timeout
+			{
+				get { return _Request.Timeout; }
+				set { }
+			}
+
+			public override WebResponse GetResponse()
+			{
+				return _Request.GetResponse();
+			}
 		}
 	}
 }

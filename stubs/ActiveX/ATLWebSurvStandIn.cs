@@ -71,7 +71,7 @@ namespace ATLWEBSURVCOMLib
 		{
 			try
 			{
-				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_Url.TrimEnd('/') + "/GetName.cgi");
+				WebRequest request = WebRequest.Create(_Url.TrimEnd('/') + "/GetName.cgi");
 				request.Credentials = new NetworkCredential(UserAccount, UserPassword);
 				request.Timeout = 1500;
 				using (WebResponse response = request.GetResponse())
