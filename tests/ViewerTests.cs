@@ -18,6 +18,17 @@ namespace Galdafen.Tests
 			return new Camera(cs).GetEntity(device.Mac, channel).Id;
 		}
 
+		private static object Field(object owner, string name)
+		{
+			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		private static void Click(CtlWebSurvPlayer player)
+		{
+			typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(player.OcxPlayer.Controls[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+		}
+
 		[Fact]
 		public void ASavedLayoutPlaysInTheGridAndKeepsItsBandwidth()
 		{
@@ -39,17 +50,16 @@ namespace Galdafen.Tests
 					}
 					layouts.AddLayout(tile, id);
 				}
-				using (Form form = new Form())
+				using (FrmViewer viewer = new FrmViewer())
 				{
-					Ctl4Channel grid = new Ctl4Channel();
-					form.Controls.Add(grid);
+					Ctl4Channel grid = (Ctl4Channel)Field(viewer, "ctl4Channel1");
 					grid.Channel = ChannelType.NINE;
 					grid.CameraLayout = layouts.GetDetail(id);
 					CtlWebSurvPlayer[] players = grid.Controls.OfType<CtlWebSurvPlayer>().ToArray();
 					Assert.Equal(new[] { 2, 1, 1, 1 }, players.Select(p => p.CameraList.Count));
 					Assert.All(players, p => Assert.True(p.IsConnected));
 					Assert.Equal(new[] { first.Port, second.Port, first.Port, second.Port }, players.Select(p => p.OcxPlayer.HttpPort));
-					Timer rotation = (Timer)typeof(CtlWebSurvPlayer).GetField("timer1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(players[0]);
+					Timer rotation = (Timer)Field(players[0], "timer1");
 					Assert.True(rotation.Enabled);
 					Assert.Equal(5000, rotation.Interval);
 
@@ -58,6 +68,17 @@ namespace Galdafen.Tests
 					players[1].BandWidth = 300;
 					players[1].SetBandToDB();
 					Assert.Equal(new[] { 700, 300, 700, 700 }, layouts.GetLayouts(id).Select(l => l.BandWidth));
+
+					// A click moves the PTZ panel to its player, also to the one whose TLayout row id
+					// equals the collection id.
+					Assert.Equal(id, players[0].CameraLayout.Id);
+					players[0].OcxPlayer.PTZ_MODEL = (int)EPtz_Model.Lilin;
+					players[0].OcxPlayer.PTZ_SPEED = 5;
+					Click(players[1]);
+					Click(players[0]);
+					ComboBox[] combos = ((CtlPtz)Field(viewer, "_Ptz")).Controls.OfType<ComboBox>().ToArray();
+					Assert.Equal("5", combos.Single(c => c.Items.Contains("8")).SelectedItem);
+					Assert.Contains("Lilin", combos.Select(c => c.SelectedItem));
 				}
 			}
 			finally

@@ -73,7 +73,7 @@ namespace ATLWEBSURVCOMLib
 			{
 				WebRequest request = WebRequest.Create(_Url.TrimEnd('/') + "/GetName.cgi");
 				request.Credentials = new NetworkCredential(UserAccount, UserPassword);
-				request.Timeout = 1500;
+				request.Timeout = 10000;
 				using (WebResponse response = request.GetResponse())
 				using (StreamReader reader = new StreamReader(response.GetResponseStream()))
 				{

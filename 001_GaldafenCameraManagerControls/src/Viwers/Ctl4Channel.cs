@@ -431,9 +431,8 @@ namespace Galdafen.CameraManager.Controls.Viwers
 		private void OcxPlayer_ClickEvent(object sender, System.EventArgs e) 
 		{ 
 			_ctlPlayer =(Cameras.CtlWebSurvPlayer)((Control)sender).Parent;
-			// The selection event is raised only when the clicked player's layout Id differs from
-			// the loaded collection Id.
-			if(_ctlPlayer.CameraLayout.Id == this._CurrentCollectionId)
+			// The selection event is raised only for a player of the loaded collection.
+			if(_ctlPlayer.CameraLayout.CollectionId != this._CurrentCollectionId)
 			{
 				return;
 			}
