@@ -27,6 +27,28 @@ namespace Galdafen.Tests
 		}
 
 		[Fact]
+		public void DeviceSettingsListsACameraStoredAfterTheManagerStarted()
+		{
+			string cs = Db.Fresh();
+			Settings.CurrUser = new AdoUser(cs).Login("Admin", "admin");
+			try
+			{
+				using (CameraManager.MainForm form = new CameraManager.MainForm())
+				{
+					form.Show();
+					new Camera(cs).Add(DataTests.Entity("00-01", 0, "Gate"));
+					TabControl tabs = form.Controls.OfType<TabControl>().Single();
+					tabs.SelectedIndex = 1;
+					Assert.Equal(new[] { "00-01" }, List(tabs.SelectedTab.Controls[0]).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+				}
+			}
+			finally
+			{
+				Settings.CurrUser = null;
+			}
+		}
+
+		[Fact]
 		public void UserListShowsWhatThePrivilegeAllows()
 		{
 			string cs = Db.Fresh();

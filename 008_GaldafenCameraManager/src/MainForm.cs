@@ -50,6 +50,7 @@ namespace Galdafen.CameraManager
 			this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tabControl1.Name = "tabControl1";
 			this.tabControl1.TabIndex = 0;
+			this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
 			// 
 			// tpCameraList
 			// 
@@ -107,6 +108,28 @@ namespace Galdafen.CameraManager
 			this.ResumeLayout(false);
 		}
 		#endregion
+
+		/// <summary>
+		/// The device and layout panels read the stored cameras when they are made, so each visit
+		/// to their page makes a new one.
+		/// </summary>
+		private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if (this.tabControl1.SelectedTab == this.tpDevice)
+			{
+				this.ctlDevice1.Dispose();
+				this.ctlDevice1 = new CtlDevice();
+				this.ctlDevice1.Dock = System.Windows.Forms.DockStyle.Fill;
+				this.tpDevice.Controls.Add(this.ctlDevice1);
+			}
+			else if (this.tabControl1.SelectedTab == this.tpLayout)
+			{
+				this.ctlLayout1.Dispose();
+				this.ctlLayout1 = new CtlLayout();
+				this.ctlLayout1.Dock = System.Windows.Forms.DockStyle.Fill;
+				this.tpLayout.Controls.Add(this.ctlLayout1);
+			}
+		}
 
 		private void MainForm_Load(object sender, System.EventArgs e)
 		{

@@ -282,6 +282,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
                 detail .UserName = "root";
                 detail.Password = password.ToString();
                 User.CgiUser.SetUser(enty, detail);
+                enty.RootPass = password.ToString();
                 Cursor = Cursors.Default ;
 			}
 		}
