@@ -46,7 +46,7 @@ namespace MCLISTLib {
         public void remove_InfoComIn(_DMcListEvents_InfoComInEventHandler a_eventSink) {
             System.Threading.Monitor.Enter(this);
             try {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; (index < count); index = (index + 1)) {
                     _DMcListEvents_SinkHelper SinkHelper = ((_DMcListEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     // Only the first matching helper is removed per call, so a delegate added

@@ -254,8 +254,9 @@ namespace ATLWEBSURVCOMLib
             Monitor.Enter(this);
             try
             {
-                // If value matches no helper, the loop finishes without changing anything.
-                int count = this.m_aEventSinkHelpers.Count;
+                // If value matches no helper, or nothing is attached, the loop finishes without
+                // changing anything.
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _IATLWebSurvEvents_SinkHelper helper = (_IATLWebSurvEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -300,7 +301,7 @@ namespace ATLWEBSURVCOMLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _IATLWebSurvEvents_SinkHelper helper = (_IATLWebSurvEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -329,7 +330,7 @@ namespace ATLWEBSURVCOMLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _IATLWebSurvEvents_SinkHelper helper = (_IATLWebSurvEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -358,7 +359,7 @@ namespace ATLWEBSURVCOMLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _IATLWebSurvEvents_SinkHelper helper = (_IATLWebSurvEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -387,7 +388,7 @@ namespace ATLWEBSURVCOMLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _IATLWebSurvEvents_SinkHelper helper = (_IATLWebSurvEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -416,7 +417,7 @@ namespace ATLWEBSURVCOMLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _IATLWebSurvEvents_SinkHelper helper = (_IATLWebSurvEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -445,7 +446,7 @@ namespace ATLWEBSURVCOMLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _IATLWebSurvEvents_SinkHelper helper = (_IATLWebSurvEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -474,7 +475,7 @@ namespace ATLWEBSURVCOMLib
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     _IATLWebSurvEvents_SinkHelper helper = (_IATLWebSurvEvents_SinkHelper)this.m_aEventSinkHelpers[i];

@@ -26,9 +26,11 @@ namespace Galdafen.CameraManager
 
 			frmSplash.Close();			
 
-			// Blocks until login closes; the result is ignored, so the main window opens either
-			// way.
-			objFrmLogin.ShowDialog();
+			// Blocks until login closes; the main window opens only after a login.
+			if (objFrmLogin.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
 
             MainForm objMainForm = new MainForm();
             Application.Run(objMainForm);

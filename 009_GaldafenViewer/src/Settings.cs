@@ -24,8 +24,11 @@ namespace Galdafen.Viewer
             var fv = new FrmViewer();
 
             sf.Close();
-            fl.ShowDialog();
-            // Reached whenever the login dialog closes.
+            // The viewer runs only after a login.
+            if (fl.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             Application.Run(fv);
         }
     }

@@ -54,7 +54,7 @@ namespace Blue.Windows.Controls
 		/// </summary>
 		[Category("Appearance")]
 		[Description("Color of the text when active.")]
-		[DefaultValue(typeof(Color), "Black")]
+		[DefaultValue(typeof(Color), "White")]
 		public Color ActiveTextColor
 		{
 			get { return _colorActiveText; }
@@ -67,6 +67,10 @@ namespace Blue.Windows.Controls
 				}
 
 				_colorActiveText = value;
+				if (_brushActiveText != null)
+				{
+					_brushActiveText.Dispose();
+				}
 				_brushActiveText = new SolidBrush(_colorActiveText);
 				Invalidate();
 			}
@@ -90,6 +94,12 @@ namespace Blue.Windows.Controls
 				{
 					components.Dispose();
 				}
+				if (_brushActive != null)
+				{
+					_brushActive.Dispose();
+					_solidBrush.Dispose();
+				}
+				_brushActiveText.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -113,25 +123,31 @@ namespace Blue.Windows.Controls
 		{
 			Brush brush=new SolidBrush(Color.FromArgb(128,144,168));
 			g.FillRectangle(brush, this.Width-23, 6,16,16);
+			brush.Dispose();
 
-			brush=new LinearGradientBrush(new Rectangle(new Point(6,(this.Width-63)),new Size(17,17)),Color.FromArgb(199,207,231),Color.FromArgb(248,248,248),LinearGradientMode.Vertical);
+			brush=new LinearGradientBrush(new Rectangle(new Point((this.Width-63),6),new Size(17,17)),Color.FromArgb(199,207,231),Color.FromArgb(248,248,248),LinearGradientMode.Vertical);
 			g.FillRectangle(brush, this.Width-22, 7,14,14);
+			brush.Dispose();
 
 			Pen pen=new Pen(Color.FromArgb(48,64,120),2);
 			g.DrawLine(pen,new Point(this.Width-20,9),new Point(this.Width-11,18));
 			g.DrawLine(pen,new Point(this.Width-11,9),new Point(this.Width-20,18));
+			pen.Dispose();
 
 		}
 		void DrawCloseButton2(System.Drawing.Graphics g)
 		{			
 			Brush brush=new SolidBrush(Color.FromArgb(128,144,168));
+			brush.Dispose();
 
-			brush=new LinearGradientBrush(new Rectangle(new Point(6,(this.Width-63)),new Size(17,17)),Color.Red,Color.Snow,LinearGradientMode.Vertical);
+			brush=new LinearGradientBrush(new Rectangle(new Point((this.Width-63),6),new Size(17,17)),Color.Red,Color.Snow,LinearGradientMode.Vertical);
 			g.FillRectangle(brush, this.Width-22, 7,14,14);
+			brush.Dispose();
 
 			Pen pen=new Pen(Color.FromArgb(48,64,120),2);
 			g.DrawLine(pen,new Point(this.Width-20,9),new Point(this.Width-11,18));
 			g.DrawLine(pen,new Point(this.Width-11,9),new Point(this.Width-20,18));
+			pen.Dispose();
 
 		}
 		protected override void OnPaint(PaintEventArgs e)
@@ -199,7 +215,10 @@ namespace Blue.Windows.Controls
 			//calculate the position where the title is drawn.
 			RectangleF rectangleF = new RectangleF(4, 0, this.DisplayRectangle.Width - 4, 24);
 
-			g.DrawString(this.Text, new Font(Consts.DefaultFontName, Consts.DefaultFontSize, FontStyle.Bold),this.TextBrush,rectangleF,sf);
+			Font font = new Font(Consts.DefaultFontName, Consts.DefaultFontSize, FontStyle.Bold);
+			g.DrawString(this.Text, font,this.TextBrush,rectangleF,sf);
+			font.Dispose();
+			sf.Dispose();
 		}
 
 		private SolidBrush TextBrush
@@ -229,12 +248,18 @@ namespace Blue.Windows.Controls
 				_IsInCloseButtno=true;
 				// Drawn outside OnPaint, so the red look stays only until the next repaint, which
 				// always draws the normal button.
-				this.DrawCloseButton2(this.CreateGraphics());
+				using (Graphics g = this.CreateGraphics())
+				{
+					this.DrawCloseButton2(g);
+				}
 			}
 			else if(_IsInCloseButtno)
 			{
 				// Redraws the normal button once the cursor has left the hover box.
-				this.DrawCloseButton1(this.CreateGraphics());
+				using (Graphics g = this.CreateGraphics())
+				{
+					this.DrawCloseButton1(g);
+				}
 			}
 		}
 
