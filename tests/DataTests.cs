@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Reflection;
 using Galdafen.CameraManager.Controls.Cameras;
 using Galdafen.CameraManager.Controls.User;
 using Xunit;
@@ -73,11 +74,14 @@ namespace Galdafen.Tests
 		{
 			Camera cameras = new Camera(Db.Fresh());
 			cameras.Add(Entity("00-01", 0, "Front door camera"));
-			cameras.Add(Entity("00-01", 1, "Back"));
+			CameraEntity yard = Entity("00-01", 1, "Back");
+			yard.SnapshotDir = "/snaps";
+			cameras.Add(yard);
 			CameraEntity[] list = cameras.GetList();
 			Assert.Equal(2, list.Length);
 			Assert.Equal("Front do", list[0].Name);
 			CameraEntity back = cameras.GetEntity("00-01", 1);
+			Assert.Equal("/snaps", back.SnapshotDir);
 			back.Name = "Yard";
 			back.HasPtzControl = true;
 			cameras.Update(back);
@@ -141,11 +145,13 @@ namespace Galdafen.Tests
 			Came_Record records = new Came_Record(cs);
 			Came_RecordEntity r = new Came_RecordEntity();
 			r.DeviceId = cameraId;
-			r.SchduleDate = new DateTime(2026, 12, 24);
+			r.SchduleDate = new DateTime(2026, 12, 24, 20, 0, 0);
 			r.SchduleTime = new DateTime(2026, 12, 24, 18, 30, 0);
+			r.RecordLength = 3600;
 			r.Endat = new DateTime(2026, 12, 31);
 			r.RepeatType = ERepeatType.Week;
-			r.RepeatByWeekDay = "1,3";
+			r.RepeatLength = 1;
+			r.RepeatByWeekDay = "3";
 			r.RecordSavePath = "rec";
 			r.FPS = 5;
 			records.Save(r);
@@ -155,8 +161,21 @@ namespace Galdafen.Tests
 			records.Load(ref loaded);
 			Assert.Equal(ERepeatType.Week, loaded.RepeatType);
 			Assert.Equal(r.SchduleTime, loaded.SchduleTime);
-			Assert.Equal("1,3", loaded.RepeatByWeekDay);
+			Assert.Equal("3", loaded.RepeatByWeekDay);
 			Assert.Equal(5, loaded.FPS);
+
+			// The schedule dialog shows the stored schedule, so OK stores it unchanged: from
+			// 18:30 (the time picker) for an hour, on Wednesdays.
+			using (FrmCame_Record form = new FrmCame_Record())
+			{
+				Came_RecordEntity edit = new Came_RecordEntity();
+				edit.DeviceId = cameraId;
+				form.RecordEntity = edit;
+				typeof(FrmCame_Record).GetMethod("tbnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+			}
+			records.Load(ref loaded);
+			Assert.Equal(3600, loaded.RecordLength);
+			Assert.Equal("3", loaded.RepeatByWeekDay);
 			Assert.False(records.GetIsAlert(cameraId));
 			records.SetIsAlert("00-02", 0, true);
 			Assert.True(records.GetIsAlert(cameraId));
@@ -178,6 +197,7 @@ namespace Galdafen.Tests
 			ftp.FTPServer = "ftp.example";
 			ftp.UserName = "up";
 			ftp.Password = "pw";
+			ftp.Account = "acct";
 			ftp.UploadPath = "/in";
 			Assert.True(new Came_FTP(cs).Save(ftp));
 			Came_MailDetail mail = new Came_MailDetail();
@@ -196,6 +216,7 @@ namespace Galdafen.Tests
 			Assert.True(ftpBack.EnableUpload);
 			Assert.Equal("ftp.example", ftpBack.FTPServer);
 			Assert.Equal("/in", ftpBack.UploadPath);
+			Assert.Equal("acct", ftpBack.Account);
 			Came_MailDetail mailBack = new Came_MailDetail();
 			mailBack.Mac = "00-03";
 			mailBack.ChannelNo = 1;

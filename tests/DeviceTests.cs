@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using Galdafen.CameraManager.Controls.Cameras;
 using Galdafen.CameraManager.Controls.User;
 using Galdafen.SharpPlayerLia;
@@ -20,11 +21,14 @@ namespace Galdafen.Tests
 				Assert.False(ftp.EnableUpload);
 				ftp.EnableUpload = true;
 				ftp.FTPServer = "ftp.example";
+				ftp.Password = "a&b c";
 				ftp.UploadPath = "/in";
 				device.SetFtpByCgi("127.0.0.1", camera.Port, ftp);
 				ftp = device.GetFtpByCgi("127.0.0.1", camera.Port);
 				Assert.True(ftp.EnableUpload);
 				Assert.Equal("ftp.example", ftp.FTPServer);
+				Assert.Equal("a&b c", ftp.Password);
+				Assert.Equal("/in", ftp.UploadPath);
 
 				Came_COMDetail com = device.GetComByCgi("127.0.0.1", camera.Port);
 				Assert.Equal("9600bps", com.BaudRate);
@@ -41,12 +45,14 @@ namespace Galdafen.Tests
 				Came_MailDetail mail = device.GetMailByCgi("127.0.0.1", camera.Port);
 				mail.EnableSMTP = true;
 				mail.SMTPServer = "smtp.example";
+				mail.Subject = "Door & gate";
 				mail.CheckFlag = false;
 				device.SetMailByCgi("127.0.0.1", camera.Port, mail);
 				mail = device.GetMailByCgi("127.0.0.1", camera.Port);
 				Assert.True(mail.EnableSMTP);
 				Assert.False(mail.CheckFlag);
 				Assert.Equal("smtp.example", mail.SMTPServer);
+				Assert.Equal("Door & gate", mail.Subject);
 
 				device.SetMotionDetect("127.0.0.1", camera.Port, 2, true);
 				Assert.Contains("MotionDetect=0,0,1,0", camera.Answer("GetData.cgi", null));
@@ -72,10 +78,13 @@ namespace Galdafen.Tests
 				came.Port = camera.Port;
 				CgiUserDetail guard = new CgiUserDetail();
 				guard.UserName = "guard";
-				guard.Password = "pw";
+				guard.Password = "p&w=1";
 				CgiUser.SetUser(came, guard);
 				Assert.Equal(new[] { "root", "guard" }, Array.ConvertAll(CgiUser.GetUser(came), u => u.UserName));
-				Assert.Equal("Device", new SharpPlayer("guard", "pw", "127.0.0.1", camera.Port).GetDeviceName());
+				// Asked directly: a refused login would stop the run at the programs' message box.
+				WebRequest login = WebRequest.Create("http://127.0.0.1:" + camera.Port + "/GetName.cgi");
+				login.Credentials = new NetworkCredential("guard", "p&w=1");
+				login.GetResponse().Close();
 				CgiUser.Delete(came, guard);
 				Assert.Single(CgiUser.GetUser(came));
 			}

@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Galdafen.CameraManager.Controls.Cameras;
@@ -71,6 +73,48 @@ namespace Galdafen.Tests
 				layouts.AddLayout(tile.CameraLayout, id);
 				Assert.Equal(3, changes);
 				Assert.Equal(new[] { "3,7", "" }, System.Array.ConvertAll(layouts.GetLayouts(id), l => l.CameIdList));
+
+				string xml = "<cameras rotatetime=\"5\"><camera mac=\"00-01\" channel=\"1\" ip=\"10.0.0.2\" port=\"80\" rootpass=\"pw\" PtzControl=\"True\" SnapshotDir=\"/snaps\" /></cameras>";
+				tile.XmlDes = xml;
+				Assert.Equal(xml, tile.XmlDes);
+			}
+		}
+
+		[Fact]
+		public void SavingBeforeAGridSwitchStoresTheLayoutThenSwitches()
+		{
+			Db.Fresh();
+			using (Form form = new Form())
+			using (Timer answer = new Timer())
+			{
+				CtlLayoutTabControl editor = new CtlLayoutTabControl();
+				form.Controls.Add(editor);
+				form.Show();
+				CtlCameraLayoutPanel panel = (CtlCameraLayoutPanel)ViewerTests.Field(editor, "ctlCameraLayoutPanel1");
+				Drop(panel.Controls[0], 3);
+				// Yes to "save modifies?", then the name "Hall" for the new layout.
+				answer.Interval = 100;
+				answer.Tick += (s, e) =>
+				{
+					foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					{
+						if (dialog is FrmLayoutName)
+						{
+							((TextBox)ViewerTests.Field(dialog, "tbName")).Text = "Hall";
+							typeof(FrmLayoutName).GetMethod("tbnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+						}
+						else
+						{
+							dialog.DialogResult = DialogResult.Yes;
+						}
+					}
+				};
+				answer.Start();
+				ToolBar bar = (ToolBar)ViewerTests.Field(editor, "toolBar1");
+				typeof(CtlLayoutTabControl).GetMethod("toolBar1_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(editor, new object[] { bar, new ToolBarButtonClickEventArgs(bar.Buttons[1]) });
+				Assert.Equal("Hall", new CLayoutCollection().GetList().Single().LayoutName);
+				Assert.Equal(ChannelType.NINE, panel.Channel);
 			}
 		}
 	}

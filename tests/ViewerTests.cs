@@ -18,7 +18,7 @@ namespace Galdafen.Tests
 			return new Camera(cs).GetEntity(device.Mac, channel).Id;
 		}
 
-		private static object Field(object owner, string name)
+		internal static object Field(object owner, string name)
 		{
 			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 		}
@@ -85,6 +85,29 @@ namespace Galdafen.Tests
 			{
 				first.Stop();
 				second.Stop();
+			}
+		}
+
+		[Fact]
+		public void ImageToolsDoNothingWithoutAPlayingTile()
+		{
+			Db.Fresh();
+			using (FrmViewer viewer = new FrmViewer())
+			{
+				// Rotate and Snap Shot in the Image Settings tree, before any tile was chosen.
+				TreeView tree = (TreeView)Field(viewer, "_ImageTree");
+				foreach (TreeNode node in tree.Nodes[0].Nodes)
+				{
+					tree.SelectedNode = node;
+					typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { EventArgs.Empty });
+				}
+				// The toolbar's snapshot, on a chosen tile that plays nothing.
+				Ctl4Channel grid = (Ctl4Channel)Field(viewer, "ctl4Channel1");
+				Click(grid.Controls.OfType<CtlWebSurvPlayer>().First());
+				Assert.Null(grid.CtlPlayer.OcxPlayer.Url);
+				typeof(FrmViewer).GetMethod("toolBar_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(viewer, new object[] { Field(viewer, "toolBar"), new ToolBarButtonClickEventArgs((ToolBarButton)Field(viewer, "tbSnap")) });
+				Assert.Equal(0, grid.CtlPlayer.OcxPlayer.Download);
 			}
 		}
 

@@ -299,9 +299,8 @@ namespace Galdafen.CameraManager.Controls.Cameras
                     }
                 }
                 this._LayoutName = frm.CollName;
-
-                frm.Dispose();
             }
+            frm.Dispose();
         }
 
         /// <summary>
@@ -321,6 +320,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
                     LayoutDetail[] layouts= coll.GetLayouts(_LayoutCollectionId);
                     if(layouts==null)
                     {
+                        frm.Dispose();
                         return;
                     }
                     // Setting Channel disposes the current tiles and builds a grid matching the
@@ -350,6 +350,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
                     }                    
                 }
             }
+            frm.Dispose();
         }
     }
 }

@@ -164,7 +164,6 @@ namespace CameraStub
 					{
 						_Com["Mode"] = q["ComMode"].Trim();
 					}
-					_Com["BaudRate"] = _Com["BaudRate"].Replace("bps", "");
 					return "";
 				case "GetUser.cgi":
 					return string.Join("\n", new List<string>(_Users.Keys).ToArray());

@@ -75,10 +75,9 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			get {return "COM" + _COMPort;}
 			set 
 			{
-				// Only values longer than one character are stripped, so a bare digit such as "1"
-				// from GetCOM.cgi is stored as it is; a value of two or three characters becomes
-				// empty, and null throws.
-				if(value.Length>1)
+				// Only a value that starts with "COM" is stripped, so a bare number such as "1" or
+				// "10" from GetCOM.cgi is stored as it is; null throws.
+				if(value.StartsWith("COM"))
 				{value = value.Substring(3);}
 				_COMPort = value;
 			}
@@ -130,15 +129,16 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			get {return _StopBits;}
 			set 
 			{
-				// The catch also catches the range exception thrown inside the try, so a value
-				// such as "3" is reported as "must be integer".
+				// Only a parse failure (a SystemException) is reported as "must be integer"; the
+				// range exception thrown inside the try passes through, so "3" is reported as
+				// "must be 1 , or 2".
 				try
 				{
 					int stopBits=int.Parse(value);
 					if(stopBits!=1&&stopBits!=2)
 					{throw new Exception("StopBits must be 1 , or 2!");}
 				}
-				catch
+				catch(SystemException)
 				{throw new Exception("StopBits must be integer!");}
 				_StopBits = value;
 			
@@ -179,7 +179,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			url += "&BaudRate=" + this.BaudRate.Replace("bps","");
 			// Parity is sent as the numeric value of the enum, the same form FromCGI parses back.
 			url += "&Parity=" + ((int)this.Parity).ToString();
-			url += "&DataBits= " + this.DataBits;
+			url += "&DataBits=" + this.DataBits;
 			url += "&StopBits=" + this.StopBits;
 			SharpCgi.GetString(root,pass,url,"GET",null);
 		}
@@ -212,11 +212,10 @@ namespace Galdafen.CameraManager.Controls.Cameras
 							break;
 							
                         case "Mode":
-							// Mode is compared untrimmed, so "232\r" from a CRLF reply matches
-							// neither value and leaves the mode unchanged.
-							if(paras[1]=="232")
+							// Any value other than "232" or "485" leaves the mode unchanged.
+							if(paras[1].Trim()=="232")
 							{this.COMPortMode = EComPortMode.RS232;}
-							else if(paras[1]=="485")
+							else if(paras[1].Trim()=="485")
 							{this.COMPortMode = EComPortMode.RS485;}
 							break;
 						case "BaudRate":

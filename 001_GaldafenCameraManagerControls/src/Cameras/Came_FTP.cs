@@ -36,13 +36,15 @@ namespace Galdafen.CameraManager.Controls.Cameras
 
 			sqlBuilder.Append(" , ");
 			sqlBuilder.Append(Came_FTPDetail.FTPServerField);
-			// The four "?" markers bind in the order FTPServer, UserName, Password, UploadPath,
-			// then Mac in the WHERE clause, matching the argument list below.
+			// The "?" markers bind in the order FTPServer, UserName, Password, Account,
+			// UploadPath, then Mac in the WHERE clause, matching the argument list below.
 			sqlBuilder.Append(" = ? , ");
 
 			sqlBuilder.Append(Came_FTPDetail.UserNameField);
 			sqlBuilder.Append(" = ? , ");
 			sqlBuilder.Append(Came_FTPDetail.PasswordField);
+			sqlBuilder.Append(" = ? , ");
+			sqlBuilder.Append(Came_FTPDetail.FTPAccountField);
 			sqlBuilder.Append(" = ? , ");
 
 			sqlBuilder.Append(Came_FTPDetail.PortField);
@@ -58,7 +60,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			sqlBuilder.Append(detail.ChannelNo.ToString());
 			// Returns false when no row has this Mac and channel; no new row is inserted.
 			return this.ExecuteNoQuery(sqlBuilder.ToString(),
-				detail.FTPServer,detail.UserName,detail.Password,detail.UploadPath,detail.Mac);
+				detail.FTPServer,detail.UserName,detail.Password,detail.Account,detail.UploadPath,detail.Mac);
 		}//end of function
 
 		/// <summary>

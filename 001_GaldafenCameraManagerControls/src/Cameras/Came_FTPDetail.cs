@@ -280,9 +280,8 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			if(this.RootPass == null || this.RootPass.Length == 0)
 			{this.RootPass = "pass";}
 
-			// Values are joined into the query without URL encoding, so a value holding "&", "="
-			// or a space changes the query; Enable is sent as "True" or "False".
-			String paraStr = "http://"+this.Ip+":"+this.CamePort+"/SetFtp.cgi?"+"Enable="+this.EnableUpload+"&FtpServer="+this.FTPServer+"&User="+this.UserName+"&Pass="+this.Password+"&Account="+this.Account+"&UploadPath="+this.UploadPath;
+			// Values are URL-encoded into the query; Enable is sent as "True" or "False".
+			String paraStr = "http://"+this.Ip+":"+this.CamePort+"/SetFtp.cgi?"+"Enable="+this.EnableUpload+"&FtpServer="+Uri.EscapeDataString(this.FTPServer ?? "")+"&User="+Uri.EscapeDataString(this.UserName ?? "")+"&Pass="+Uri.EscapeDataString(this.Password ?? "")+"&Account="+Uri.EscapeDataString(this.Account ?? "")+"&UploadPath="+Uri.EscapeDataString(this.UploadPath ?? "");
 			
 			SharpCgi.GetString(this.Root,this.RootPass,paraStr,"GET",null);
 		}

@@ -132,9 +132,8 @@ namespace Galdafen.CameraManager.Controls.Cameras
 				else{detail.Port = (int)dr[Came_MailDetail.Port_EmailField];}
 
 
-				// An empty boolean column is DBNull, not null, so these casts to bool throw
-				// instead of giving false.
-				if(dr[Came_MailDetail.EnableSMTPField] ==null)
+				// An empty boolean column is DBNull, not null, so both are checked, as for the port.
+				if(dr[Came_MailDetail.EnableSMTPField] ==null || dr[Came_MailDetail.EnableSMTPField] == DBNull.Value)
 				{detail.EnableSMTP = false;}
 				else{detail.EnableSMTP = (bool)dr[Came_MailDetail.EnableSMTPField];}
 
@@ -153,7 +152,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 				else { detail.Recipent = dr[Came_MailDetail.RecipientField].ToString();}
 
 
-				if(dr[Came_MailDetail.CheckFlagField]==null)
+				if(dr[Came_MailDetail.CheckFlagField]==null || dr[Came_MailDetail.CheckFlagField] == DBNull.Value)
 				{detail.CheckFlag = false;}
 				else
 				{detail.CheckFlag = (bool)dr[Came_MailDetail.CheckFlagField];}

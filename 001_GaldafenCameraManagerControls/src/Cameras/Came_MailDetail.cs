@@ -339,9 +339,12 @@ namespace Galdafen.CameraManager.Controls.Cameras
             }
 
             string cgiFormat = "http://" + this.Ip + ":" + this.CamePort.ToString() + "/SetMail.cgi?Enable=" +
-                               EnableSMTP.ToString() + "&MailServer=" + this.SMTPServer + "&Sender=" + this.SendFrom +
-                               "&Receiver=" + this.Recipent + "&Subject=" + this.Subject + "&User=" + this.UserName +
-                               "&PassWord=" + this.Password + "&CheckFlag=";
+                               EnableSMTP.ToString() + "&MailServer=" + Uri.EscapeDataString(this.SMTPServer ?? "") +
+                               "&Sender=" + Uri.EscapeDataString(this.SendFrom ?? "") +
+                               "&Receiver=" + Uri.EscapeDataString(this.Recipent ?? "") +
+                               "&Subject=" + Uri.EscapeDataString(this.Subject ?? "") +
+                               "&User=" + Uri.EscapeDataString(this.UserName ?? "") +
+                               "&PassWord=" + Uri.EscapeDataString(this.Password ?? "") + "&CheckFlag=";
 
             if (this.CheckFlag)
             {

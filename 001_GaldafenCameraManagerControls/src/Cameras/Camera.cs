@@ -230,6 +230,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
             cameraEntity.Model = row["DeviceModel"].ToString();
             cameraEntity.MultiChannelDevice = (bool)row["MultiPort"];
             cameraEntity.HasPtzControl = (bool)row["PtzControl"];
+            cameraEntity.SnapshotDir = row["SnapshotDir"].ToString();
             return cameraEntity;
         }
 

@@ -366,6 +366,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			    {
 				    this.LoadList();	
 			    }
+			    frm.Dispose();
 
 
 			}
@@ -388,6 +389,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 				this.AddDevices();
 				this.Cursor=Cursors.Default;
 			}
+			frm.Dispose();
 		}
 
 		private void miAddByHand_Click(object sender, System.EventArgs e)
@@ -424,6 +426,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			{
 				this.LoadList();	
 			}
+			frm.Dispose();
 		}
 
 		/// <summary>

@@ -210,6 +210,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 				{
 					this.LoadList();	
 				}
+				frm.Dispose();
 			}
 		}
 	}

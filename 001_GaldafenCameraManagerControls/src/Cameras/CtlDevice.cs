@@ -144,6 +144,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			FrmDeviceSetting frm=new FrmDeviceSetting((DeviceDetail)this.listView1.SelectedItems[0].Tag);
 			this.Cursor=Cursors.Default;
 			frm.ShowDialog(this);
+			frm.Dispose();
 			// The dialog may have renamed the device.
 			this.LoadDevices();
 

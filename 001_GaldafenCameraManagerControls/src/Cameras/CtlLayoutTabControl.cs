@@ -192,8 +192,15 @@ namespace Galdafen.CameraManager.Controls.Cameras
                     MessageBoxButtons.YesNoCancel);
                 if (result == DialogResult.Yes)
                 {
-                    // On Yes the layout is saved, and this branch does not set Channel.
+                    // On Yes the layout is saved; once the save went through, the click is
+                    // handled again with nothing left to save, which switches the grid. A save
+                    // that was declined leaves the grid as it is.
                     this.SaveLayout();
+                    if (!this.ctlCameraLayoutPanel1.StatusChanged)
+                    {
+                        this.toolBar1_ButtonClick(sender, e);
+                        return;
+                    }
                 }
                 else if (result == DialogResult.No)
                 {
@@ -244,8 +251,8 @@ namespace Galdafen.CameraManager.Controls.Cameras
                         break;
                 }
             }
-            // Every path that reaches this line resets the caption to the unnamed new-layout text,
-            // including the Yes path after saving.
+            // Every path that reaches this line resets the caption to the unnamed new-layout text;
+            // after a save that went through, that is the new grid's caption.
             CaptionText = this._ViewSettings + " - [New Layout Edit]";
         }
 

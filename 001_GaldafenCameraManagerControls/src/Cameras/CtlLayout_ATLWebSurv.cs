@@ -220,8 +220,8 @@ namespace Galdafen.CameraManager.Controls.Cameras
 
             e.Graphics.DrawString(this.Text, this.Font, brushText, rectf,sf);
 
-            // The font and the text brush are created on every paint and disposed below, so no GDI
-            // handle outlives a paint. The frame brush is not disposed here.
+            // The brushes, the font and the string format are created on every paint and disposed
+            // below, so no GDI handle outlives a paint.
             Font CameFont = new Font("Arial", 20);
             rectf = new RectangleF(15,50,50, 50);
             // The camera count is drawn at (15,50) in a 50x50 box. Clear invalidates exactly this
@@ -229,6 +229,8 @@ namespace Galdafen.CameraManager.Controls.Cameras
             e.Graphics.DrawString(_Layout.CameArray.Count.ToString(),CameFont,brushText,rectf,sf);
             CameFont.Dispose();
             brushText.Dispose();
+            brushActive.Dispose();
+            sf.Dispose();
 
 			base.OnPaint(e);
 		}
@@ -348,6 +350,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
                 {
                     this.OnCamerasStatusChanged();
                 }
+                frm.Dispose();
             }
         }
 
@@ -378,6 +381,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
                     //事件
                     this.OnCamerasStatusChanged();
                 }
+                frm.Dispose();
             }
         }
 
@@ -480,6 +484,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
                         entity.RootPass = ele.Attributes.GetNamedItem("rootpass").Value;
                         entity.HasPtzControl= bool.Parse(ele.Attributes.GetNamedItem("PtzControl").Value);
                         entity.SnapshotDir=ele.Attributes.GetNamedItem("SnapshotDir").Value;
+                        this._Layout.CameArray.Add(entity);
                     }
                     this.Invalidate(new Rectangle(4, 50, this.Width, 20));
                 }

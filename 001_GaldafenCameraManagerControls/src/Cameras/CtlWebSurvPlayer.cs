@@ -81,10 +81,12 @@ namespace Galdafen.CameraManager.Controls.Cameras
 				Camera cam = new Camera(Settings.CS);
 				cam.BeginOperation();
 				DataTable tb = cam.GetList(value);
-				// When a layout has no cameras, the list stays empty, Play is never called and the
-				// timer stays stopped.
+				// When a layout has no cameras, the list stays empty, Play is never called, the
+				// timer stays stopped and the player counts as not playing.
 				if (tb == null || tb.Rows.Count==0)
 				{
+					cam.EndOperation();
+					_IsPlaying = false;
 					return;
 				}
 				CameraEntity ety;
@@ -230,10 +232,15 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			this.axATLWebSurv1.Height = this.ClientRectangle.Height - 4;
 
 			// The XOR of the whole client area and the inner rectangle leaves the 2-px ring that
-			// OnPaint fills.
+			// OnPaint fills. The previous ring and the inner rectangle are released.
+			if (this._FrameRegion != null)
+			{
+				this._FrameRegion.Dispose();
+			}
 			this._FrameRegion = new Region(this.ClientRectangle);
 			Region _innerRegion = new Region(new Rectangle(2,2,this.Width-4,this.Height-4));
 			this._FrameRegion.Xor(_innerRegion);
+			_innerRegion.Dispose();
 
 		}
 

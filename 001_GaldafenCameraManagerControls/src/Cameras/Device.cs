@@ -341,20 +341,19 @@ namespace Galdafen.CameraManager.Controls.Cameras
                         detail.COMPort = valueCOM[1].Trim();
                         break;
                     case "Mode":
-                        // The mode is compared without trimming, so it must match "232" or "485"
-                        // exactly. Any other value leaves COMPortMode unchanged.
-                        if (valueCOM[1] == "232")
+                        // Any value other than "232" or "485" leaves COMPortMode unchanged.
+                        if (valueCOM[1].Trim() == "232")
                         {
                             detail.COMPortMode = EComPortMode.RS232;
                         }
-                        else if (valueCOM[1] == "485")
+                        else if (valueCOM[1].Trim() == "485")
                         {
                             detail.COMPortMode = EComPortMode.RS485;
                         }
                         break;
                     case "BaudRate":
                         // Appends the unit to the baud rate, so "9600" becomes "9600bps".
-                        // SetComByCgi sends BaudRate back as stored.
+                        // SetComByCgi removes it again.
                         detail.BaudRate = valueCOM[1].Trim() + "bps";
                         break;
                     case "Parity":
@@ -461,16 +460,15 @@ namespace Galdafen.CameraManager.Controls.Cameras
         {
             SharpPlayer player = new SharpPlayer(ip, port);
 
-            // Values are concatenated into the query string as they are, without URL encoding.
-            // Enable is sent as "true"/"false", while CheckFlag is sent as "CHECK" or an empty
-            // value.
+            // Values are URL-encoded into the query string. Enable is sent as "true"/"false",
+            // while CheckFlag is sent as "CHECK" or an empty value.
             string PMAIL = "?Enable=" + (detail.EnableSMTP ? "true" : "false") +
-                "&MailServer=" + detail.SMTPServer +
-                "&Sender=" + detail.SendFrom +
-                "&Receiver=" + detail.Recipent +
-                "&Subject=" + detail.Subject +
-                "&User=" + detail.UserName +
-                "&PassWord=" + detail.Password +
+                "&MailServer=" + Uri.EscapeDataString(detail.SMTPServer ?? "") +
+                "&Sender=" + Uri.EscapeDataString(detail.SendFrom ?? "") +
+                "&Receiver=" + Uri.EscapeDataString(detail.Recipent ?? "") +
+                "&Subject=" + Uri.EscapeDataString(detail.Subject ?? "") +
+                "&User=" + Uri.EscapeDataString(detail.UserName ?? "") +
+                "&PassWord=" + Uri.EscapeDataString(detail.Password ?? "") +
                 "&CheckFlag=" + (detail.CheckFlag ? "CHECK" : "");
 
             player.SetMail(PMAIL);
@@ -497,7 +495,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
             {
                 PCOM = PCOM + "485";
             }
-            PCOM = PCOM + "&BaudRate=" + detail.BaudRate +
+            PCOM = PCOM + "&BaudRate=" + detail.BaudRate.Replace("bps", "") +
             "&Parity=" + ((int)detail.Parity) +
                 "&DataBits=" + detail.DataBits +
                 "&StopBits=" + detail.StopBits;
@@ -526,13 +524,13 @@ namespace Galdafen.CameraManager.Controls.Cameras
                 PFTP = PFTP + "false";
             }
 
-            // Values go into the query string unencoded, in the same key names that GetFtpByCgi
+            // Values go into the query string URL-encoded, in the same key names that GetFtpByCgi
             // reads.
-            PFTP = PFTP + "&FtpServer=" + detail.FTPServer +
-                "&User=" + detail.UserName +
-                "&Pass=" + detail.Password +
-                "&Account=" + detail.Account +
-                "&UploadPath=" + detail.UploadPath;
+            PFTP = PFTP + "&FtpServer=" + Uri.EscapeDataString(detail.FTPServer ?? "") +
+                "&User=" + Uri.EscapeDataString(detail.UserName ?? "") +
+                "&Pass=" + Uri.EscapeDataString(detail.Password ?? "") +
+                "&Account=" + Uri.EscapeDataString(detail.Account ?? "") +
+                "&UploadPath=" + Uri.EscapeDataString(detail.UploadPath ?? "");
             player.SetFtp(PFTP);
         }
 

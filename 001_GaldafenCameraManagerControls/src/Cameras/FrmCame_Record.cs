@@ -545,9 +545,10 @@ namespace Galdafen.CameraManager.Controls.Cameras
 
 					this.startDate.Value = value.SchduleDate;
 					this.startTime.Value = value.SchduleTime;
-					// Both end pickers get SchduleDate plus RecordLength seconds; a RecordLength
-					// of 3600 puts the end one hour after SchduleDate.
-					this.endDate.Value = this.endTime.Value = value.SchduleDate.AddSeconds(value.RecordLength);
+					// Both end pickers get the start (the date of SchduleDate at the time of
+					// SchduleTime, as OK computes it) plus RecordLength seconds; a RecordLength of
+					// 3600 puts the end one hour after the start.
+					this.endDate.Value = this.endTime.Value = value.SchduleDate.Date.Add(value.SchduleTime.TimeOfDay).AddSeconds(value.RecordLength);
 					this.endAt.Value = value.Endat;
 
 					// NumericUpDown throws ArgumentOutOfRangeException for a value outside its
@@ -574,7 +575,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 							break;
 					}
 
-					if(value.RepeatByWeekDay.Trim().Length > 0 && value.RepeatByWeekDay.IndexOf(",") > -1)
+					if(value.RepeatByWeekDay.Trim().Length > 0)
 					{
 						this.cbxRepeatByWeekDay.Checked = true;
 						this.EnableWeekday(true);
@@ -765,6 +766,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			{
 				this.tbPath.Text = dlg.SelectedPath;
 			}
+			dlg.Dispose();
 		}
 
 		private void EnableRepeat(bool enable)

@@ -35,11 +35,9 @@ namespace Galdafen.CameraManager.Controls.User
 			strSql.Append(userEntity.Password.Password.Replace("'", "''"));
 			strSql.Append("' , ");
 			strSql.Append(((int)userEntity.Privilege).ToString());
-			strSql.Append(" , '");
-			strSql.Append(userEntity.OldLoginTime);
-			strSql.Append("' ) ");
+			strSql.Append(" , ? ) ");
 			
-			return ExecuteNoQuery(strSql.ToString());
+			return ExecuteNoQuery(strSql.ToString(), userEntity.OldLoginTime);
 		}
 		#endregion
 
@@ -61,14 +59,12 @@ namespace Galdafen.CameraManager.Controls.User
 			strSql.Append(userEntity.Password.Password.Replace("'", "''"));
 			strSql.Append("' , ");
 			strSql.Append("OldLoginTime");
-			strSql.Append(" = '");
-			strSql.Append(userEntity.OldLoginTime);
-			strSql.Append("' WHERE ");
+			strSql.Append(" = ? WHERE ");
 			strSql.Append("ID");
 			strSql.Append(" = ");
 			strSql.Append(userEntity.ID.ToString());
 
-			return ExecuteNoQuery(strSql.ToString());
+			return ExecuteNoQuery(strSql.ToString(), userEntity.OldLoginTime);
 		}
 		#endregion
 		
@@ -94,8 +90,8 @@ namespace Galdafen.CameraManager.Controls.User
 		/// </summary>
 		public AdoUserEntity GetEntity(DateTime currentLoginDateTime)
 		{
-			string sql = " SELECT TOP 1 * FROM UserInfo WHERE OldLoginTime < #" + currentLoginDateTime + "# ";
-			DataRow row = this.GetRow(sql);
+			string sql = " SELECT TOP 1 * FROM UserInfo WHERE OldLoginTime < ? ";
+			DataRow row = this.GetRow(sql, currentLoginDateTime);
 
 			if (row != null)
 			{
@@ -220,9 +216,9 @@ namespace Galdafen.CameraManager.Controls.User
 
 			// Update user's info
 			DateTime currentDateTime = DateTime.Now;
-			sql = "UPDATE UserInfo SET OldLoginTime = '" + currentDateTime + "' WHERE ID = " + entity.ID.ToString();
+			sql = "UPDATE UserInfo SET OldLoginTime = ? WHERE ID = " + entity.ID.ToString();
 
-			this.ExecuteNoQuery(sql);
+			this.ExecuteNoQuery(sql, currentDateTime);
 			entity.OldLoginTime = currentDateTime;
 
 			return entity;

@@ -42,7 +42,7 @@ namespace Galdafen.CameraManager.Controls.User
 
 			string str = Encoding.Default.GetString(responseBytes);
 
-			string[] strArray = str.Split("\n".ToCharArray());
+			string[] strArray = str.Split("\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
 			CgiUserDetail[] entities = new CgiUserDetail[strArray.Length];
 
 			for (int i = 0; i < entities.Length; i ++)
@@ -62,7 +62,7 @@ namespace Galdafen.CameraManager.Controls.User
 			{
 				came.RootPass = "pass";
 			}
-			string url = "http://" + came.IP + ":" + came.Port.ToString() + "/DelUser.cgi?User=" + detail.UserName;
+			string url = "http://" + came.IP + ":" + came.Port.ToString() + "/DelUser.cgi?User=" + Uri.EscapeDataString(detail.UserName);
 
 			SharpCgi.GetString("root", came.RootPass, url, "GET",null);
 		}
@@ -76,7 +76,7 @@ namespace Galdafen.CameraManager.Controls.User
 			{
 				came.RootPass = "pass";
 			}
-			string url = "http://" + came.IP + ":" + came.Port.ToString() + "/SetUser.cgi?User=" + detail.UserName + "&Pass=" + detail.Password;
+			string url = "http://" + came.IP + ":" + came.Port.ToString() + "/SetUser.cgi?User=" + Uri.EscapeDataString(detail.UserName) + "&Pass=" + Uri.EscapeDataString(detail.Password);
 
 			SharpCgi.GetString("root", came.RootPass, url, "GET",null);
 		}

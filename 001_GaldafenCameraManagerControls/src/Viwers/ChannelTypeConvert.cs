@@ -17,7 +17,7 @@ namespace Galdafen.CameraManager.Controls.Viwers
 		public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
 		{
 			// Only these four names are offered, matching the sizes Ctl4Channel lays out.
-			string[] allChennel = new string[]{ChannelType.FOUR.ToString(),ChannelType.NINE.ToString(),ChannelType.THIRTEEN.ToString(),ChannelType.SIXTEEN.ToString()} ;		
+			ChannelType[] allChennel = new ChannelType[]{ChannelType.FOUR,ChannelType.NINE,ChannelType.THIRTEEN,ChannelType.SIXTEEN} ;		
 			return new TypeConverter.StandardValuesCollection(allChennel);
 		}
 		//  Override the GetPropertiesSupported method so the form will 

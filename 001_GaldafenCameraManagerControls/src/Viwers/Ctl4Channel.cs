@@ -243,14 +243,14 @@ namespace Galdafen.CameraManager.Controls.Viwers
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-			// Players are disposed on either dispose path, before the disposing check.
-			foreach(object o in _PlayerList)
-			{
-				Cameras.CtlWebSurvPlayer player = o as Cameras.CtlWebSurvPlayer;
-				player.Dispose();
-			}
+			// Players are disposed only on an explicit Dispose, never from the finalizer.
 			if( disposing )
 			{
+				foreach(object o in _PlayerList)
+				{
+					Cameras.CtlWebSurvPlayer player = o as Cameras.CtlWebSurvPlayer;
+					player.Dispose();
+				}
 				if(components != null)
 				{
 					components.Dispose();
@@ -306,6 +306,7 @@ namespace Galdafen.CameraManager.Controls.Viwers
 			get{return _LayoutCollectionId;}
 			set
 			{
+				_LayoutCollectionId = value;
 				Cameras.CLayoutCollection bllLCollection = new Galdafen.CameraManager.Controls.Cameras.CLayoutCollection();
 				this.CameraLayout = bllLCollection.GetDetail(value);
 			}

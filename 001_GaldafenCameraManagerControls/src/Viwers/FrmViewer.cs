@@ -580,7 +580,7 @@ namespace Galdafen.CameraManager.Controls.Viwers
 				
 				case FormCommand.Tree_Rotate:
 				{
-					if( this.ctl4Channel1.CtlPlayer.OcxPlayer==null )
+					if( this.ctl4Channel1.CtlPlayer==null || this.ctl4Channel1.CtlPlayer.OcxPlayer==null )
 					{
 						break;
 					}
@@ -597,7 +597,7 @@ namespace Galdafen.CameraManager.Controls.Viwers
 				}
 				case FormCommand.Tree_SnapShot:
 				{
-					if( !this.ctl4Channel1.CtlPlayer.IsConnected || this.ctl4Channel1.CtlPlayer.OcxPlayer==null )
+					if( this.ctl4Channel1.CtlPlayer==null || !this.ctl4Channel1.CtlPlayer.IsConnected || this.ctl4Channel1.CtlPlayer.OcxPlayer==null )
 					{
 						break;
 					}
@@ -821,11 +821,12 @@ namespace Galdafen.CameraManager.Controls.Viwers
 			FrmImageSettings _Settings = new FrmImageSettings(this.ctl4Channel1.CtlPlayer.OcxPlayer);
 			this.Cursor = Cursors.Default;
 			_Settings.ShowDialog(this);
+			_Settings.Dispose();
 		}
 
 		private void OcxSnap()
 		{
-			if( this.ctl4Channel1.CtlPlayer==null || this.ctl4Channel1.CtlPlayer.OcxPlayer==null )
+			if( this.ctl4Channel1.CtlPlayer==null || this.ctl4Channel1.CtlPlayer.OcxPlayer==null || this.ctl4Channel1.CtlPlayer.OcxPlayer.Url==null )
 			{
 				return;
 			}

@@ -52,11 +52,11 @@ namespace Galdafen.CameraManager.Controls.Viwers.PanControls
 			LinearGradientBrush fillBrush;
 			if(_IsMouseHover)
 			{
-				fillBrush = new LinearGradientBrush(ClientRectangle, Color.White, _HoverColor, (float)Math.PI/3);
+				fillBrush = new LinearGradientBrush(ClientRectangle, Color.White, _HoverColor, 60f);
 			}
 			else
 			{
-				fillBrush = new LinearGradientBrush(ClientRectangle, Color.White, _ForeColor, (float)Math.PI/3);
+				fillBrush = new LinearGradientBrush(ClientRectangle, Color.White, _ForeColor, 60f);
 			}
 			e.Graphics.FillRegion(fillBrush, _WorkRegion);
 			if(Parent!=null)
@@ -116,6 +116,11 @@ namespace Galdafen.CameraManager.Controls.Viwers.PanControls
 		private void SetSize()
 		{
 			GraphicsPath path = new GraphicsPath();
+			// The previous paint's region is released before it is replaced.
+			if(_WorkRegion != null)
+			{
+				_WorkRegion.Dispose();
+			}
 			switch(_Type)
 			{
 				case ThreeSideType.LEFT:
