@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Reflection;
 using Galdafen.CameraManager.Controls.Cameras;
 using Galdafen.CameraManager.Controls.User;
 using Xunit;
@@ -171,7 +170,7 @@ namespace Galdafen.Tests
 				Came_RecordEntity edit = new Came_RecordEntity();
 				edit.DeviceId = cameraId;
 				form.RecordEntity = edit;
-				typeof(FrmCame_Record).GetMethod("tbnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+				ViewerTests.Call(form, "tbnOK_Click", null, EventArgs.Empty);
 			}
 			records.Load(ref loaded);
 			Assert.Equal(3600, loaded.RecordLength);

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Galdafen.CameraManager.Controls.Cameras;
 using Galdafen.CameraManager.Controls.Viwers;
@@ -51,7 +50,7 @@ namespace Galdafen.Tests
 			CameraEntity camera = new CameraEntity();
 			camera.Id = cameraId;
 			DragEventArgs e = new DragEventArgs(new DataObject(new CameraDropEventArgs(camera)), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
-			typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tile, new object[] { e });
+			ViewerTests.Call(tile, "OnDragDrop", e);
 		}
 
 		[Fact]
@@ -101,7 +100,7 @@ namespace Galdafen.Tests
 						if (dialog is FrmLayoutName)
 						{
 							((TextBox)ViewerTests.Field(dialog, "tbName")).Text = "Hall";
-							typeof(FrmLayoutName).GetMethod("tbnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+							ViewerTests.Call(dialog, "tbnOK_Click", null, EventArgs.Empty);
 						}
 						else
 						{
@@ -111,8 +110,7 @@ namespace Galdafen.Tests
 				};
 				answer.Start();
 				ToolBar bar = (ToolBar)ViewerTests.Field(editor, "toolBar1");
-				typeof(CtlLayoutTabControl).GetMethod("toolBar1_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic)
-					.Invoke(editor, new object[] { bar, new ToolBarButtonClickEventArgs(bar.Buttons[1]) });
+				ViewerTests.Call(editor, "toolBar1_ButtonClick", bar, new ToolBarButtonClickEventArgs(bar.Buttons[1]));
 				Assert.Equal("Hall", new CLayoutCollection().GetList().Single().LayoutName);
 				Assert.Equal(ChannelType.NINE, panel.Channel);
 			}

@@ -23,10 +23,17 @@ namespace Galdafen.Tests
 			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 		}
 
+		/// <summary>
+		/// Calls a handler or event raiser that the program reaches only through the user's input.
+		/// </summary>
+		internal static void Call(object owner, string name, params object[] args)
+		{
+			owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+		}
+
 		private static void Click(CtlWebSurvPlayer player)
 		{
-			typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
-				.Invoke(player.OcxPlayer.Controls[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+			Call(player.OcxPlayer.Controls[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
 		}
 
 		[Fact]
@@ -99,14 +106,13 @@ namespace Galdafen.Tests
 				foreach (TreeNode node in tree.Nodes[0].Nodes)
 				{
 					tree.SelectedNode = node;
-					typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { EventArgs.Empty });
+					Call(tree, "OnDoubleClick", EventArgs.Empty);
 				}
 				// The toolbar's snapshot, on a chosen tile that plays nothing.
 				Ctl4Channel grid = (Ctl4Channel)Field(viewer, "ctl4Channel1");
 				Click(grid.Controls.OfType<CtlWebSurvPlayer>().First());
 				Assert.Null(grid.CtlPlayer.OcxPlayer.Url);
-				typeof(FrmViewer).GetMethod("toolBar_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic)
-					.Invoke(viewer, new object[] { Field(viewer, "toolBar"), new ToolBarButtonClickEventArgs((ToolBarButton)Field(viewer, "tbSnap")) });
+				Call(viewer, "toolBar_ButtonClick", Field(viewer, "toolBar"), new ToolBarButtonClickEventArgs((ToolBarButton)Field(viewer, "tbSnap")));
 				Assert.Equal(0, grid.CtlPlayer.OcxPlayer.Download);
 			}
 		}
