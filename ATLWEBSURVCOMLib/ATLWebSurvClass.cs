@@ -23,36 +23,36 @@ namespace ATLWEBSURVCOMLib
         public int m_dwCookie;
 
         // from interface _IATLWebSurvEvents
-        public void OnError(int a)
+        public void OnError(int nError)
         {
             // The delegate field is read twice, once for the check and once for the call. If
             // another thread clears it in between, the call would see null, so handlers should
             // only be changed on the thread that raises the events.
-            if (m_OnErrorDelegate != null) m_OnErrorDelegate((int)a);
+            if (m_OnErrorDelegate != null) m_OnErrorDelegate(nError);
         }
         public void ReceiveImage()
         {
             if (m_ReceiveImageDelegate != null) m_ReceiveImageDelegate();
         }
-        public void MotionTrigger(int a)
+        public void MotionTrigger(int bTrigger)
         {
-            if (m_MotionTriggerDelegate != null) m_MotionTriggerDelegate((int)a);
+            if (m_MotionTriggerDelegate != null) m_MotionTriggerDelegate(bTrigger);
         }
         public void DBclick()
         {
             if (m_DBclickDelegate != null) m_DBclickDelegate();
         }
-        public void Resolution(int a)
+        public void Resolution(int resolution)
         {
-            if (m_ResolutionDelegate != null) m_ResolutionDelegate((int)a);
+            if (m_ResolutionDelegate != null) m_ResolutionDelegate(resolution);
         }
         public void MotionDetect()
         {
             if (m_MotionDetectDelegate != null) m_MotionDetectDelegate();
         }
-        public void Connect(int a)
+        public void Connect(int bConnect)
         {
-            if (m_ConnectDelegate != null) m_ConnectDelegate((int)a);
+            if (m_ConnectDelegate != null) m_ConnectDelegate(bConnect);
         }
         public void Click()
         {

@@ -9,7 +9,7 @@ namespace ATLWEBSURVCOMLib
     /// declaration order, so members must not be reordered, inserted or removed. The DispId values
     /// must match the type library.
     /// </summary>
-    [ComImport, TypeLibType(0x1040), Guid("53481A7E-CA04-4BE7-84CD-8A004149987B")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), Guid("53481A7E-CA04-4BE7-84CD-8A004149987B")]
     public interface IATLWebSurv
     {
         /// <summary>

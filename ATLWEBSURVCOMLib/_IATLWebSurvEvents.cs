@@ -5,10 +5,10 @@ namespace ATLWEBSURVCOMLib
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Dispatch-only source interface (InterfaceType 2). Events are matched by DispId alone, so the
+    /// Dispatch-only source interface. Events are matched by DispId alone, so the
     /// IDs, not the order, must match the control.
     /// </summary>
-    [ComImport, TypeLibType(0x1000), Guid("A34BA153-F669-4997-8C21-787A8B13F7BB"), InterfaceType(2)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("A34BA153-F669-4997-8C21-787A8B13F7BB"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IATLWebSurvEvents
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)]

@@ -868,9 +868,9 @@ public event _IATLWebSurvEvents_OnErrorEventHandler OnError
 // Synchronized locks on this instance. Concurrent add and remove calls therefore cannot lose a
 // subscriber while combining delegates.
 [MethodImpl(MethodImplOptions.Synchronized)]
-add { _IATLWebSurvEvents_OnErrorEvent = (_IATLWebSurvEvents_OnErrorEventHandler)System.Delegate.Combine((System.Delegate)_IATLWebSurvEvents_OnErrorEvent, (System.Delegate)value); }
+add { _IATLWebSurvEvents_OnErrorEvent = (_IATLWebSurvEvents_OnErrorEventHandler)System.Delegate.Combine(_IATLWebSurvEvents_OnErrorEvent, value); }
 [MethodImpl(MethodImplOptions.Synchronized)]
-remove { _IATLWebSurvEvents_OnErrorEvent = (_IATLWebSurvEvents_OnErrorEventHandler)System.Delegate.Remove((System.Delegate)_IATLWebSurvEvents_OnErrorEvent, (System.Delegate)value); }}
+remove { _IATLWebSurvEvents_OnErrorEvent = (_IATLWebSurvEvents_OnErrorEventHandler)System.Delegate.Remove(_IATLWebSurvEvents_OnErrorEvent, value); }}
 
 /// <summary>
 /// ReceiveImage carries plain EventArgs. No image data comes with the event; callers fetch it
@@ -880,17 +880,17 @@ private EventHandler _IATLWebSurvEvents_ReceiveImageEvent;
 public event EventHandler ReceiveImage
 {
 [MethodImpl(MethodImplOptions.Synchronized)]
-add { _IATLWebSurvEvents_ReceiveImageEvent = (EventHandler)System.Delegate.Combine((System.Delegate)_IATLWebSurvEvents_ReceiveImageEvent, (System.Delegate)value); }
+add { _IATLWebSurvEvents_ReceiveImageEvent = (EventHandler)System.Delegate.Combine(_IATLWebSurvEvents_ReceiveImageEvent, value); }
 [MethodImpl(MethodImplOptions.Synchronized)]
-remove { _IATLWebSurvEvents_ReceiveImageEvent = (EventHandler)System.Delegate.Remove((System.Delegate)_IATLWebSurvEvents_ReceiveImageEvent, (System.Delegate)value); }}
+remove { _IATLWebSurvEvents_ReceiveImageEvent = (EventHandler)System.Delegate.Remove(_IATLWebSurvEvents_ReceiveImageEvent, value); }}
 
 private _IATLWebSurvEvents_MotionTriggerEventHandler _IATLWebSurvEvents_MotionTriggerEvent;
 public event _IATLWebSurvEvents_MotionTriggerEventHandler MotionTrigger
 {
 [MethodImpl(MethodImplOptions.Synchronized)]
-add { _IATLWebSurvEvents_MotionTriggerEvent = (_IATLWebSurvEvents_MotionTriggerEventHandler)System.Delegate.Combine((System.Delegate)_IATLWebSurvEvents_MotionTriggerEvent, (System.Delegate)value); }
+add { _IATLWebSurvEvents_MotionTriggerEvent = (_IATLWebSurvEvents_MotionTriggerEventHandler)System.Delegate.Combine(_IATLWebSurvEvents_MotionTriggerEvent, value); }
 [MethodImpl(MethodImplOptions.Synchronized)]
-remove { _IATLWebSurvEvents_MotionTriggerEvent = (_IATLWebSurvEvents_MotionTriggerEventHandler)System.Delegate.Remove((System.Delegate)_IATLWebSurvEvents_MotionTriggerEvent, (System.Delegate)value); }}
+remove { _IATLWebSurvEvents_MotionTriggerEvent = (_IATLWebSurvEvents_MotionTriggerEventHandler)System.Delegate.Remove(_IATLWebSurvEvents_MotionTriggerEvent, value); }}
 
 /// <summary>
 /// DBclick and ClickEvent use plain EventArgs, so no coordinates are passed to handlers.
@@ -899,41 +899,41 @@ private System.EventHandler _IATLWebSurvEvents_DBclickEvent;
 public event System.EventHandler DBclick
 {
 [MethodImpl(MethodImplOptions.Synchronized)]
-add { _IATLWebSurvEvents_DBclickEvent = (System.EventHandler)System.Delegate.Combine((System.Delegate)_IATLWebSurvEvents_DBclickEvent, (System.Delegate)value); }
+add { _IATLWebSurvEvents_DBclickEvent = (System.EventHandler)System.Delegate.Combine(_IATLWebSurvEvents_DBclickEvent, value); }
 [MethodImpl(MethodImplOptions.Synchronized)]
-remove { _IATLWebSurvEvents_DBclickEvent = (System.EventHandler)System.Delegate.Remove((System.Delegate)_IATLWebSurvEvents_DBclickEvent, (System.Delegate)value); }}
+remove { _IATLWebSurvEvents_DBclickEvent = (System.EventHandler)System.Delegate.Remove(_IATLWebSurvEvents_DBclickEvent, value); }}
 
 private _IATLWebSurvEvents_ResolutionEventHandler _IATLWebSurvEvents_ResolutionEventEvent;
 public event _IATLWebSurvEvents_ResolutionEventHandler ResolutionEvent
 {
 [MethodImpl(MethodImplOptions.Synchronized)]
-add { _IATLWebSurvEvents_ResolutionEventEvent = (_IATLWebSurvEvents_ResolutionEventHandler)System.Delegate.Combine((System.Delegate)_IATLWebSurvEvents_ResolutionEventEvent, (System.Delegate)value); }
+add { _IATLWebSurvEvents_ResolutionEventEvent = (_IATLWebSurvEvents_ResolutionEventHandler)System.Delegate.Combine(_IATLWebSurvEvents_ResolutionEventEvent, value); }
 [MethodImpl(MethodImplOptions.Synchronized)]
-remove { _IATLWebSurvEvents_ResolutionEventEvent = (_IATLWebSurvEvents_ResolutionEventHandler)System.Delegate.Remove((System.Delegate)_IATLWebSurvEvents_ResolutionEventEvent, (System.Delegate)value); }}
+remove { _IATLWebSurvEvents_ResolutionEventEvent = (_IATLWebSurvEvents_ResolutionEventHandler)System.Delegate.Remove(_IATLWebSurvEvents_ResolutionEventEvent, value); }}
 
 private EventHandler _IATLWebSurvEvents_MotionDetectEventEvent;
 public event EventHandler MotionDetectEvent
 {
 [MethodImpl(MethodImplOptions.Synchronized)]
-add { _IATLWebSurvEvents_MotionDetectEventEvent = (EventHandler)System.Delegate.Combine((System.Delegate)_IATLWebSurvEvents_MotionDetectEventEvent, (System.Delegate)value); }
+add { _IATLWebSurvEvents_MotionDetectEventEvent = (EventHandler)System.Delegate.Combine(_IATLWebSurvEvents_MotionDetectEventEvent, value); }
 [MethodImpl(MethodImplOptions.Synchronized)]
-remove { _IATLWebSurvEvents_MotionDetectEventEvent = (EventHandler)System.Delegate.Remove((System.Delegate)_IATLWebSurvEvents_MotionDetectEventEvent, (System.Delegate)value); }}
+remove { _IATLWebSurvEvents_MotionDetectEventEvent = (EventHandler)System.Delegate.Remove(_IATLWebSurvEvents_MotionDetectEventEvent, value); }}
 
 private _IATLWebSurvEvents_ConnectEventHandler _IATLWebSurvEvents_ConnectEvent;
 public event _IATLWebSurvEvents_ConnectEventHandler Connect
 {
 [MethodImpl(MethodImplOptions.Synchronized)]
-add { _IATLWebSurvEvents_ConnectEvent = (_IATLWebSurvEvents_ConnectEventHandler)System.Delegate.Combine((System.Delegate)_IATLWebSurvEvents_ConnectEvent, (System.Delegate)value); }
+add { _IATLWebSurvEvents_ConnectEvent = (_IATLWebSurvEvents_ConnectEventHandler)System.Delegate.Combine(_IATLWebSurvEvents_ConnectEvent, value); }
 [MethodImpl(MethodImplOptions.Synchronized)]
-remove { _IATLWebSurvEvents_ConnectEvent = (_IATLWebSurvEvents_ConnectEventHandler)System.Delegate.Remove((System.Delegate)_IATLWebSurvEvents_ConnectEvent, (System.Delegate)value); }}
+remove { _IATLWebSurvEvents_ConnectEvent = (_IATLWebSurvEvents_ConnectEventHandler)System.Delegate.Remove(_IATLWebSurvEvents_ConnectEvent, value); }}
 
 private EventHandler _IATLWebSurvEvents_ClickEventEvent;
 public event EventHandler ClickEvent
 {
 [MethodImpl(MethodImplOptions.Synchronized)]
-add { _IATLWebSurvEvents_ClickEventEvent = (EventHandler)System.Delegate.Combine((System.Delegate)_IATLWebSurvEvents_ClickEventEvent, (System.Delegate)value); }
+add { _IATLWebSurvEvents_ClickEventEvent = (EventHandler)System.Delegate.Combine(_IATLWebSurvEvents_ClickEventEvent, value); }
 [MethodImpl(MethodImplOptions.Synchronized)]
-remove { _IATLWebSurvEvents_ClickEventEvent = (EventHandler)System.Delegate.Remove((System.Delegate)_IATLWebSurvEvents_ClickEventEvent, (System.Delegate)value); }}
+remove { _IATLWebSurvEvents_ClickEventEvent = (EventHandler)System.Delegate.Remove(_IATLWebSurvEvents_ClickEventEvent, value); }}
 /// <summary>
 /// The ref string is filled in by the control. Any value passed in may be replaced on return.
 /// </summary>

@@ -110,9 +110,9 @@ private EventHandler _DMcListEvents_InfoComInEvent;
 public event EventHandler InfoComIn
 {
 [MethodImpl(MethodImplOptions.Synchronized)]
-add { _DMcListEvents_InfoComInEvent = (EventHandler)System.Delegate.Combine((System.Delegate)_DMcListEvents_InfoComInEvent, (System.Delegate)value); }
+add { _DMcListEvents_InfoComInEvent = (EventHandler)System.Delegate.Combine(_DMcListEvents_InfoComInEvent, value); }
 [MethodImpl(MethodImplOptions.Synchronized)]
-remove { _DMcListEvents_InfoComInEvent = (EventHandler)System.Delegate.Remove((System.Delegate)_DMcListEvents_InfoComInEvent, (System.Delegate)value); }}
+remove { _DMcListEvents_InfoComInEvent = (EventHandler)System.Delegate.Remove(_DMcListEvents_InfoComInEvent, value); }}
 public virtual  bool StartUp()
 {
 	if (ocx == null)

@@ -11,7 +11,7 @@ namespace MCLISTLib
     /// to the component.
     /// </summary>
     [ComImport()]
-    [TypeLibType(((short)(0x0022)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ComSourceInterfaces("MCLISTLib._DMcListEvents\0\0")]
     [Guid("10CB41BF-0EBE-4C5F-A637-496600F1620E")]
     [ClassInterface(ClassInterfaceType.None)]
@@ -56,7 +56,7 @@ namespace MCLISTLib
     [ComImport()]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("D665D281-50C7-40D4-8587-F97B329C93A1")]
-    [TypeLibType(((short)(0x1010)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     public interface _DMcList
     {
         // The identity of the device that GetAt selected.
@@ -109,7 +109,7 @@ namespace MCLISTLib
     }
 
     [ComImport()]
-    [TypeLibType(((short)(0x1000)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("C8516A82-81D8-4A2F-9F54-8E4540AD0192")]
     public interface _DMcListEvents

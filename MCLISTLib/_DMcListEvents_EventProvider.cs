@@ -75,10 +75,9 @@ namespace MCLISTLib {
         
         private void Init() {
             System.Runtime.InteropServices.UCOMIConnectionPoint tmp;
-            tmp = null;
-            System.Guid tmp_guid = new System.Guid(new byte[] { 0x82, 0x6a, 0x51, 200, 216, 129, 0x2f, 0x4a, 0x9f, 0x54, 0x8e, 0x45, 0x40, 0xad, 1, 0x92 });
+            System.Guid tmp_guid = new System.Guid(new byte[] { 0x82, 0x6a, 0x51, 0xc8, 0xd8, 0x81, 0x2f, 0x4a, 0x9f, 0x54, 0x8e, 0x45, 0x40, 0xad, 0x01, 0x92 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out tmp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tmp));
+            this.m_ConnectionPoint = tmp;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
