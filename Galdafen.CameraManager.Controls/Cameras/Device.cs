@@ -7,14 +7,15 @@ using Galdafen.SharpPlayerLia;
 namespace Galdafen.CameraManager.Controls.Cameras
 {
 	/// <summary>
-	/// DeviceOperator ‘¥”√”⁄»°–Ú”–DEVICE±Ì中数据
+	/// DeviceOperator: reads the device models (table A0) and the devices in the Camera table, and
+	/// reads and sets each device's settings through its CGI.
 	/// </summary>
     public class Device : AdoProvider
 	{
-		#region ―Ï∏赃执――執
+		#region Methods
 
         /// <summary>
-        /// ŒÛ÷Ω’±±∏
+        /// Works on the database of Settings.CS.
         /// </summary>
 		public Device()
 			:base(Settings.CS)
@@ -250,7 +251,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
             }
         }
 
-        #region ÕÏ拓Ê¡æç½
+        #region Device settings through CGI
 
 
         /// <summary>
