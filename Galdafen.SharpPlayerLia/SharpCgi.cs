@@ -179,8 +179,7 @@ namespace Galdafen.SharpPlayerLia
 					wr.Credentials=new NetworkCredential(root, password, domain);
 				}
 				wr.Timeout=1500;
-				HttpWebResponse hwr=(HttpWebResponse)wr.GetResponse();
-				return hwr;
+				return (HttpWebResponse)wr.GetResponse();
 			}
 			catch
 			{

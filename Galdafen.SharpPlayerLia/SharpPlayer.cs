@@ -213,8 +213,7 @@ namespace Galdafen.SharpPlayerLia
 		{
 			string get=_Url+"/"+SharpCgi.CGI_GetFtp;
 
-			string ret=SharpCgi.GetString(_Root, _RootPassword, get, "GET", null);
-			return ret;
+			return SharpCgi.GetString(_Root, _RootPassword, get, "GET", null);
 		}
 
 		/// <summary>
@@ -246,8 +245,7 @@ namespace Galdafen.SharpPlayerLia
 		public string GetCom()
 		{
 			string get=_Url+"/"+SharpCgi.CGI_GetCOM;
-			string ret=SharpCgi.GetString(_Root, _RootPassword, get, "GET", null);
-			return ret;
+			return SharpCgi.GetString(_Root, _RootPassword, get, "GET", null);
 		}
 
 		#endregion
@@ -262,8 +260,7 @@ namespace Galdafen.SharpPlayerLia
 		{
 			string get=_Url+"/"+SharpCgi.CGI_GetMail;
 			
-			string ret=SharpCgi.GetString(_Root, _RootPassword, get, "GET", null);
-			return ret;
+			return SharpCgi.GetString(_Root, _RootPassword, get, "GET", null);
 		}
 
 		/// <summary>

@@ -234,8 +234,8 @@ namespace Galdafen.Tests
 		{
 			Db.Fresh();
 			Device device = new Device();
-			Assert.Equal(4, device.GetChnnelNumCountByModel("WS-4000"));
-			Assert.Equal(-1, device.GetChnnelNumCountByModel("unknown"));
+			Assert.Equal(4, device.GetChannelNumCountByModel("WS-4000"));
+			Assert.Equal(-1, device.GetChannelNumCountByModel("unknown"));
 			bool rs232 = false, rs485 = false;
 			device.GetSerial(ref rs232, ref rs485, "WS-4000");
 			Assert.True(rs232);

@@ -114,12 +114,12 @@ namespace Blue.Windows.Controls
 			this.Text = "XPFormBase";
 			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.XPFormBase_MouseDown);
 			this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.XPFormBase_MouseUp);
-			this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.XPFormBase_MouseMove_1);
+			this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.XPFormBase_MouseMove);
 
 		}
 		#endregion
 
-		void DrawCloseButton1(System.Drawing.Graphics g)
+		void DrawCloseButton(System.Drawing.Graphics g)
 		{
 			Brush brush=new SolidBrush(Color.FromArgb(128,144,168));
 			g.FillRectangle(brush, this.Width-23, 6,16,16);
@@ -135,7 +135,7 @@ namespace Blue.Windows.Controls
 			pen.Dispose();
 
 		}
-		void DrawCloseButton2(System.Drawing.Graphics g)
+		void DrawCloseButtonHover(System.Drawing.Graphics g)
 		{			
 			Brush brush=new SolidBrush(Color.FromArgb(128,144,168));
 			brush.Dispose();
@@ -155,7 +155,7 @@ namespace Blue.Windows.Controls
 			base.OnPaint(e);			
 			// The caption is painted first so the close button lands on top of it.
 			this.DrawCaption(e.Graphics);
-			this.DrawCloseButton1(e.Graphics);
+			this.DrawCloseButton(e.Graphics);
 			
 		}
 
@@ -229,36 +229,36 @@ namespace Blue.Windows.Controls
 
 
 
-		Point _CP;
+		Point _GrabPoint;
 		bool _IsLeftDown=false;
-		bool _IsInCloseButtno=false;
+		bool _IsInCloseButton=false;
 
-		private void XPFormBase_MouseMove_1(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void XPFormBase_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{	
 			if( _IsLeftDown )
 			{
 				Point MousePt = this.PointToScreen( new Point(e.X,e.Y));
-				// The form's top-left is placed _CP, plus the border height, above and to the left
-				// of the cursor's screen position.
-				MousePt.Offset(-_CP.X,-_CP.Y-SystemInformation.BorderSize.Height);
+				// The form's top-left is placed _GrabPoint, plus the border height, above and to the
+				// left of the cursor's screen position.
+				MousePt.Offset(-_GrabPoint.X,-_GrabPoint.Y-SystemInformation.BorderSize.Height);
 				this.Location = MousePt;
 			}
 			else if((this.Width-23<e.X) && (e.X<this.Width-7) && (7<e.Y) && ( e.Y<20))
 			{
-				_IsInCloseButtno=true;
+				_IsInCloseButton=true;
 				// Drawn outside OnPaint, so the red look stays only until the next repaint, which
 				// always draws the normal button.
 				using (Graphics g = this.CreateGraphics())
 				{
-					this.DrawCloseButton2(g);
+					this.DrawCloseButtonHover(g);
 				}
 			}
-			else if(_IsInCloseButtno)
+			else if(_IsInCloseButton)
 			{
 				// Redraws the normal button once the cursor has left the hover box.
 				using (Graphics g = this.CreateGraphics())
 				{
-					this.DrawCloseButton1(g);
+					this.DrawCloseButton(g);
 				}
 			}
 		}
@@ -275,7 +275,7 @@ namespace Blue.Windows.Controls
 			}
 			else
 			{
-				_CP = new Point(e.X,e.Y);
+				_GrabPoint = new Point(e.X,e.Y);
 				_IsLeftDown = true;
 			}
 		}

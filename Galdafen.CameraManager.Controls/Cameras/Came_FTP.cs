@@ -53,7 +53,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			sqlBuilder.Append(" , ");
 			sqlBuilder.Append(Came_FTPDetail.UploadPathField);
 			sqlBuilder.Append(" = ? WHERE ");
-			sqlBuilder.Append(Came_FTPDetail.MacFiled);
+			sqlBuilder.Append(Came_FTPDetail.MacField);
 			sqlBuilder.Append(" = ? AND ");
 			sqlBuilder.Append(Came_FTPDetail.ChannelNoField);
 			sqlBuilder.Append(" = ");
@@ -75,7 +75,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			sqlBuilder.Append("SELECT TOP 1 [");
 			sqlBuilder.Append(Came_FTPDetail.CameIdField);
 			sqlBuilder.Append("] , ");
-			sqlBuilder.Append(Came_FTPDetail.MacFiled);
+			sqlBuilder.Append(Came_FTPDetail.MacField);
 			sqlBuilder.Append(" , ");
 			sqlBuilder.Append(Came_FTPDetail.ChannelNoField);
 			sqlBuilder.Append(" , ");
@@ -97,7 +97,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			sqlBuilder.Append(" FROM ");
 			sqlBuilder.Append(Came_FTPDetail.TableName);
 			sqlBuilder.Append(" WHERE ");
-			sqlBuilder.Append(Came_FTPDetail.MacFiled);
+			sqlBuilder.Append(Came_FTPDetail.MacField);
 			sqlBuilder.Append(" = ? and ");
 			sqlBuilder.Append(Came_FTPDetail.ChannelNoField);
 			sqlBuilder.Append(" = ");

@@ -21,7 +21,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 		/// <summary>
 		/// 主键，是唯一的
 		/// </summary>
-		public const string MacFiled = "Mac";
+		public const string MacField = "Mac";
 		/// <summary>
 		/// 主键，是唯一的
 		/// </summary>

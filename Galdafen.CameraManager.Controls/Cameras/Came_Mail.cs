@@ -56,7 +56,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			sqlBuilder.Append(detail.CheckFlag.ToString());
 
 			sqlBuilder.Append(" WHERE ");
-			sqlBuilder.Append(Came_MailDetail.MacFiled);
+			sqlBuilder.Append(Came_MailDetail.MacField);
 			sqlBuilder.Append(" = ? AND ");
 			sqlBuilder.Append(Came_MailDetail.ChannelNoField);
 			sqlBuilder.Append(" = ");
@@ -99,7 +99,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			sqlBuilder.Append(" FROM ");
 			sqlBuilder.Append(Came_MailDetail.TableName);
 			sqlBuilder.Append(" WHERE ");
-			sqlBuilder.Append(Came_MailDetail.MacFiled);
+			sqlBuilder.Append(Came_MailDetail.MacField);
 			sqlBuilder.Append(" = ? AND ");
 			sqlBuilder.Append(Came_MailDetail.ChannelNoField);
 			sqlBuilder.Append(" = ");

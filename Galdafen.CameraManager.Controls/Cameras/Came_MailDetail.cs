@@ -11,11 +11,11 @@ namespace Galdafen.CameraManager.Controls.Cameras
     [TypeConverter(typeof(Came_MailDetail.MailPropertySort))]
     public class Came_MailDetail : DynamicTypeDescriptor
     {
-        #region Filed
+        #region const Fields
 
         public const string TableName = "Camera";
         public const string CameIdField = "Id";
-        public const string MacFiled = "Mac";
+        public const string MacField = "Mac";
         public const string ChannelNoField = "ChannelNum";
         public const string SMTPServerField = "Server_Email";
         public const string EnableSMTPField = "SendInfo_Email";

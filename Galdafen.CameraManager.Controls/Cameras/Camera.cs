@@ -21,7 +21,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
             set { _Speed = value; }
         }
 
-        public int VidelMode
+        public int VideoMode
         {
             get { return _VideoMode; }
             set { _VideoMode = value; }

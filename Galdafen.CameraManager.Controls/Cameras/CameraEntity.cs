@@ -41,7 +41,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 		public const string MultiPortField="MultiPort";	
 		public const string RootPassField="ROOTPWD";
 		public const string PtzControlField="PtzControl";
-        public const string SnapshotDirFiled = "SnapshotDir";
+        public const string SnapshotDirField = "SnapshotDir";
 		
         public const string IsAlertField = "IsAlert";
 		/// <summary>

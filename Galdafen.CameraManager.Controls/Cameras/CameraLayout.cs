@@ -168,8 +168,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
                                         " ) VALUES ( '" + layoutName.Replace("'", "''") + "' ) ";
             this.ExecuteNoQuery(cmdText);
             cmdText = "SELECT MAX(" + LayoutCollectionDetail.IdField + ") FROM " + LayoutCollectionDetail.TableName;
-            int id = int.Parse(this.ExecuteSclar(cmdText).ToString());
-            return id;
+            return int.Parse(this.ExecuteSclar(cmdText).ToString());
         }
 
         /// <summary>

@@ -52,7 +52,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 				// Read from the player each time, as the PTZ panel changes its speed and model.
 				_CameraCgiProperty.Ptz_Model = this.axATLWebSurv1.PTZ_MODEL;
 				_CameraCgiProperty.Speed = this.axATLWebSurv1.PTZ_SPEED;
-				_CameraCgiProperty.VidelMode = this.axATLWebSurv1.VideoMode;
+				_CameraCgiProperty.VideoMode = this.axATLWebSurv1.VideoMode;
 				return this._CameraCgiProperty;
 			}
 		}
@@ -220,7 +220,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			_CameraCgiProperty = new CameraCgiProperty();
 			_CameraCgiProperty.Ptz_Model = this.axATLWebSurv1.PTZ_MODEL;
 			_CameraCgiProperty.Speed = this.axATLWebSurv1.PTZ_SPEED;
-			_CameraCgiProperty.VidelMode = this.axATLWebSurv1.VideoMode;
+			_CameraCgiProperty.VideoMode = this.axATLWebSurv1.VideoMode;
 		}
 			
 		private void SetPlayerSize()

@@ -43,7 +43,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
         /// </summary>
         /// <param name="model">型号</param>
         /// <returns>支持的通道数</returns>
-        public int GetChnnelNumCountByModel(string model)
+        public int GetChannelNumCountByModel(string model)
         {
             // Returns -1 when no row matches the model, or when the channel column cannot be
             // parsed as an integer.
@@ -330,8 +330,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 
             // Blank lines are not skipped here. An empty line splits into a single empty key and
             // falls to the default case.
-            string quryCOM = player.GetCom();
-            string[] queryCOM = quryCOM.Split("\n".ToCharArray());
+            string[] queryCOM = player.GetCom().Split("\n".ToCharArray());
             foreach (string f in queryCOM)
             {
                 string[] valueCOM = f.Split("=".ToCharArray());

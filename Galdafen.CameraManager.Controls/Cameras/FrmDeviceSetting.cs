@@ -32,7 +32,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			_Detail = detail;
 			this.Text = "Device Settings - " + detail.Mac;
 			this.tbName.Text = detail.DeviceName;
-			int channels = _Device.GetChnnelNumCountByModel(detail.Model);
+			int channels = _Device.GetChannelNumCountByModel(detail.Model);
 			for (int i = 0; i < Math.Max(channels, 1); i++)
 			{
 				this.cbChannel.Items.Add(i);

@@ -174,7 +174,7 @@ namespace Galdafen.CameraManager.Controls.Cameras
 			{
 				string ip = item.SubItems[2].Text;
 				int port = int.Parse(item.SubItems[3].Text);
-				int channels = device.GetChnnelNumCountByModel(item.SubItems[4].Text);
+				int channels = device.GetChannelNumCountByModel(item.SubItems[4].Text);
 				if (channels < 1)
 				{
 					channels = 1;

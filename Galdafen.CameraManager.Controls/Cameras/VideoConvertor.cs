@@ -16,11 +16,11 @@ namespace Galdafen.CameraManager.Controls.Cameras
         public override TypeConverter.StandardValuesCollection
             GetStandardValues(ITypeDescriptorContext context)
         {
-            string[] userPrefClasses = new string[]{
+            string[] videoModes = new string[]{
 				EVideoMode.NTSC.ToString(),
 				EVideoMode.PAL.ToString(), 
 				EVideoMode.OTHERS.ToString()};
-            return new TypeConverter.StandardValuesCollection(userPrefClasses);
+            return new TypeConverter.StandardValuesCollection(videoModes);
         }
     }
 }

@@ -17,8 +17,8 @@ namespace Galdafen.CameraManager.Controls.Viwers
 		public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
 		{
 			// Only these four names are offered, matching the sizes Ctl4Channel lays out.
-			ChannelType[] allChennel = new ChannelType[]{ChannelType.FOUR,ChannelType.NINE,ChannelType.THIRTEEN,ChannelType.SIXTEEN} ;		
-			return new TypeConverter.StandardValuesCollection(allChennel);
+			ChannelType[] allChannel = new ChannelType[]{ChannelType.FOUR,ChannelType.NINE,ChannelType.THIRTEEN,ChannelType.SIXTEEN} ;		
+			return new TypeConverter.StandardValuesCollection(allChannel);
 		}
 		//  Override the GetPropertiesSupported method so the form will 
 		//  call the GetProperties method to display the properties

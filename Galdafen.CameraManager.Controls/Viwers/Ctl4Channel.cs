@@ -160,11 +160,6 @@ namespace Galdafen.CameraManager.Controls.Viwers
 					_PlayerHeight = (_PlayerHeight - _SeparatorVerHeight * 2) / 3;
 					Size refSize9 = new Size(_PlayerWidth,_PlayerHeight);
 
-					// These equal the separator fields, so the nine-player grid keeps the same
-					// gaps as the others.
-					int Separator9HorWidth = 5;
-					int Separator9VerHeight = 4;
-				
 					PlayerLeft = _HorMargin;
 					PlayerTop = _VerMargin;
 				
@@ -173,7 +168,7 @@ namespace Galdafen.CameraManager.Controls.Viwers
 					{
 						for(int j=0; j<3; j++)
 						{
-							Point refPoint=new Point(PlayerLeft + j * (refSize9.Width + Separator9HorWidth), PlayerTop + i * (refSize9.Height + Separator9VerHeight));
+							Point refPoint=new Point(PlayerLeft + j * (refSize9.Width + _SeparatorHorWidth), PlayerTop + i * (refSize9.Height + _SeparatorVerHeight));
 							this.DrawPlayer((Cameras.CtlWebSurvPlayer)_PlayerList[index], refSize9,refPoint);
 							index++;
 						}
@@ -395,13 +390,13 @@ namespace Galdafen.CameraManager.Controls.Viwers
 			{
 				Cameras.CameraEntity camera = (Cameras.CameraEntity)playerPanel.OcxPlayer.Tag;
 				string videoMode ="";
-				if(playerPanel.OcxPlayer.VideoMode == 0)
+				if(playerPanel.OcxPlayer.VideoMode == (int)Cameras.EVideoMode.NTSC)
 				{
-					videoMode = "A4";
+					videoMode = Cameras.DeviceEntity.NtscField;
 				}
 				else
 				{
-					videoMode = "A5";
+					videoMode = Cameras.DeviceEntity.PalField;
 				}
 				int resolution = playerPanel.OcxPlayer.Resolution;
 
@@ -409,23 +404,22 @@ namespace Galdafen.CameraManager.Controls.Viwers
 				deviceTemp.GetSolutionByModel(camera.Model, ref maxWidth, ref maxHeight, videoMode, resolution);
 			}
 			
-			// These hold the usable width and height despite their names; the native size is
-			// clamped to them and the player is centred.
-			int maxTop = this.Width -  _HorMargin*2;
-			int maxLeft = this.Height - _VerMargin*2;
-			if(maxTop < maxWidth)
+			// The native size is clamped to the usable width and height, and the player is centred.
+			int usableWidth = this.Width -  _HorMargin*2;
+			int usableHeight = this.Height - _VerMargin*2;
+			if(usableWidth < maxWidth)
 			{
-				maxWidth = maxTop;
+				maxWidth = usableWidth;
 			}
-			if(maxLeft < maxHeight)
+			if(usableHeight < maxHeight)
 			{
-				maxHeight = maxLeft;
+				maxHeight = usableHeight;
 			}
 			
 			playerPanel.Width  = maxWidth;
 			playerPanel.Height = maxHeight;		
-			playerPanel.Top    = (maxLeft - maxHeight) / 2 + _VerMargin;
-			playerPanel.Left   = (maxTop - maxWidth) / 2 + _HorMargin;
+			playerPanel.Top    = (usableHeight - maxHeight) / 2 + _VerMargin;
+			playerPanel.Left   = (usableWidth - maxWidth) / 2 + _HorMargin;
 		}
 
 		//切换播放器事件，由播放器BaseOcxPlayer触发
@@ -455,9 +449,9 @@ namespace Galdafen.CameraManager.Controls.Viwers
 			// load that Id is still -1.
 			layoutCollection.UpdateBandWidthByCollId(this._CurrentCollectionId,bandWidth);
 			
-            foreach(object model in this._PlayerList)
+            foreach(object o in this._PlayerList)
             {
-                ((Cameras.CtlWebSurvPlayer)model).BandWidth = bandWidth;
+                ((Cameras.CtlWebSurvPlayer)o).BandWidth = bandWidth;
             }
 			// True is returned regardless of the database call.
 			return true;

@@ -92,8 +92,8 @@ namespace Galdafen.CameraManager.Controls.Viwers
 				this._Player = value;
 				this._WebSurv = value.OcxPlayer;
 				
-				// A video mode of 0 is shown as NTSC, and every other value as PAL.
-				if(value.CameraCgiProperty.VidelMode == 0)
+				// NTSC is shown as such, and every other video mode as PAL.
+				if(value.CameraCgiProperty.VideoMode == (int)EVideoMode.NTSC)
 				{
 					this.lblVideoMode.Text = "NTSC";
 				}
@@ -428,38 +428,38 @@ namespace Galdafen.CameraManager.Controls.Viwers
 
 				if(str == EPtz_Model.None.ToString())
 				{
-					// These PTZ_MODEL codes do not follow the combo order. For example, DYNACOLOR
-					// is index 6 but code 6, IND_7000EM_PTZ is index 5 but code 4, and IVR_8004EM
-					// is code 103. A selection that matches no name leaves PTZ_MODEL unchanged.
-					this._WebSurv.PTZ_MODEL = -1;
+					// The PTZ_MODEL codes do not follow the combo order: IND_7000EM_PTZ is index 5
+					// but code 4, and IVR_8004EM is code 103. A selection that matches no name
+					// leaves PTZ_MODEL unchanged.
+					this._WebSurv.PTZ_MODEL = (int)EPtz_Model.None;
 				}
 				else if(str == EPtz_Model.Lilin.ToString())
 				{
-					this._WebSurv.PTZ_MODEL = 0;
+					this._WebSurv.PTZ_MODEL = (int)EPtz_Model.Lilin;
 				}
 				else if(str == EPtz_Model.Universal_Dome.ToString())
 				{
-					this._WebSurv.PTZ_MODEL = 1;
+					this._WebSurv.PTZ_MODEL = (int)EPtz_Model.Universal_Dome;
 				}
 				else if(str == EPtz_Model.IPDome.ToString())
 				{
-					this._WebSurv.PTZ_MODEL = 2;
+					this._WebSurv.PTZ_MODEL = (int)EPtz_Model.IPDome;
 				}
 				else if(str == EPtz_Model.IND_7000EM_PT.ToString())
 				{
-					this._WebSurv.PTZ_MODEL = 3;
+					this._WebSurv.PTZ_MODEL = (int)EPtz_Model.IND_7000EM_PT;
 				}
 				else if(str == EPtz_Model.IND_7000EM_PTZ.ToString())
 				{
-					this._WebSurv.PTZ_MODEL = 4;
+					this._WebSurv.PTZ_MODEL = (int)EPtz_Model.IND_7000EM_PTZ;
 				}
 				else if(str == EPtz_Model.DYNACOLOR.ToString())
 				{
-					this._WebSurv.PTZ_MODEL = 6;
+					this._WebSurv.PTZ_MODEL = (int)EPtz_Model.DYNACOLOR;
 				}
 				else if(str == EPtz_Model.IVR_8004EM.ToString())
 				{
-					this._WebSurv.PTZ_MODEL = 103;
+					this._WebSurv.PTZ_MODEL = (int)EPtz_Model.IVR_8004EM;
 				}
 			}
 		}

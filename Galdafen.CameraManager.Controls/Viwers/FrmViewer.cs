@@ -419,16 +419,16 @@ namespace Galdafen.CameraManager.Controls.Viwers
 			this.Controls.Add(this.toolBar);
 			this.Name = "FrmViewer";
 			this.Text = "Galdafen WebSurv Viewer";
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmViewer2_Closing);
-			this.SizeChanged += new System.EventHandler(this.FrmViewer2_SizeChanged);
-			this.Load += new System.EventHandler(this.FrmViewer2_Load);
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.FrmViewer_Closing);
+			this.SizeChanged += new System.EventHandler(this.FrmViewer_SizeChanged);
+			this.Load += new System.EventHandler(this.FrmViewer_Load);
 			this.d3Panel1.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 		#endregion
 
 		#region handle sizechange,load, closing event
-		private void FrmViewer2_SizeChanged(object sender, System.EventArgs e)
+		private void FrmViewer_SizeChanged(object sender, System.EventArgs e)
 		{
 			this.SetPlayerPanelSize();
 		}
@@ -443,7 +443,7 @@ namespace Galdafen.CameraManager.Controls.Viwers
 			this.ctl4Channel1.Height = this.Height - this.toolBar.Height - 45;
 		}
 
-		private void FrmViewer2_Load(object sender, System.EventArgs e)
+		private void FrmViewer_Load(object sender, System.EventArgs e)
 		{
 			if( Settings.CurrUser==null )
 			{
@@ -453,7 +453,7 @@ namespace Galdafen.CameraManager.Controls.Viwers
 			this.SetPlayerPanelSize();
 		}
 
-		private void FrmViewer2_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		private void FrmViewer_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			// dispose player instance
 			this.ctl4Channel1.Dispose();
