@@ -1,11 +1,7 @@
-#region
-
 using System;
 using System.Windows.Forms;
 using Galdafen.CameraManager.Controls.Common;
 using Galdafen.CameraManager.Controls.Viwers;
-
-#endregion
 
 namespace Galdafen.Viewer
 {
@@ -14,22 +10,22 @@ namespace Galdafen.Viewer
         [STAThread]
         private static void Main()
         {
-            var sf = new SplashForm("Loading Web Surv Viewer...");
-            sf.Show();
+            var frmSplash = new SplashForm("Loading Web Surv Viewer...");
+            frmSplash.Show();
             // No message loop runs yet, so this lets the splash paint before the slow form
             // construction below.
             Application.DoEvents();
 
-            var fl = new FrmLogin {ShowText = "Fabrikam Web Surv Viewer"};
-            var fv = new FrmViewer();
+            var frmLogin = new FrmLogin {ShowText = "Fabrikam Web Surv Viewer"};
+            var frmViewer = new FrmViewer();
 
-            sf.Close();
+            frmSplash.Close();
             // The viewer runs only after a login.
-            if (fl.ShowDialog() != DialogResult.OK)
+            if (frmLogin.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            Application.Run(fv);
+            Application.Run(frmViewer);
         }
     }
 }

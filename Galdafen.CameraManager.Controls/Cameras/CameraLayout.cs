@@ -5,7 +5,6 @@ using System.Data;
 
 namespace Galdafen.CameraManager.Controls.Cameras
 {
-    #region
     /// <summary>
     /// One tile of a saved grid, stored as one TLayout row: its camera ids, rotation time and
     /// bandwidth, grouped under a CollectionId.
@@ -384,5 +383,4 @@ namespace Galdafen.CameraManager.Controls.Cameras
             set { _LayoutName = value; }
         }
     }
-    #endregion
 }

@@ -80,8 +80,8 @@ namespace Galdafen.CameraManager.Controls.Cameras
 				bool bHas=false;
 				foreach(ListViewItem item in this.listView1.Items)
 				{
-					CameraEntity clos=item.Tag as CameraEntity;
-					if(clos.Mac==entity.Mac&&clos.ChannelNo==entity.ChannelNo)
+					CameraEntity listed=item.Tag as CameraEntity;
+					if(listed.Mac==entity.Mac&&listed.ChannelNo==entity.ChannelNo)
 					{
 						bHas=true;
 
