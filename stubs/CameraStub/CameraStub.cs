@@ -61,9 +61,10 @@ namespace CameraStub
 		public void Start()
 		{
 			_Listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
-			// The identity (GetData.cgi) is open to discovery; everything else asks for a login.
+			// Basic only reads a login that a request sends; Handle itself answers one without it with the
+			// challenge, except the identity (GetData.cgi), which is open to discovery.
 			_Listener.AuthenticationSchemeSelectorDelegate = r =>
-				r.Url.AbsolutePath == "/GetData.cgi" ? AuthenticationSchemes.Anonymous : AuthenticationSchemes.Basic;
+				r.Headers["Authorization"] == null ? AuthenticationSchemes.Anonymous : AuthenticationSchemes.Basic;
 			_Listener.Realm = "camera";
 			_Listener.Start();
 			Thread t = new Thread(Serve);
